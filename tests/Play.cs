@@ -1,0 +1,58 @@
+// Runs the game through the host the way a player does: a fresh engine and data folder per test.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Player;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public class Play
+    {
+        public readonly string DataPath;
+        public readonly List<string> Output = new List<string>();
+        public Host Host;
+
+        /// <summary>Starts on Title, or straight on Main (after a frame that runs every Start).</summary>
+        public Play(string scene = "Main", int seed = 1, string dataPath = null)
+        {
+            DataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            UnityEngine.Random.InitState(seed);
+            Host = new Host(DataPath, Output.Add, scene);
+            if (scene == "Main")
+            {
+                Run("wait 0.1");
+            }
+        }
+
+        /// <summary>Runs the commands and returns what the host printed for them.</summary>
+        public List<string> Run(params string[] commands)
+        {
+            var start = Output.Count;
+            foreach (var c in commands)
+            {
+                Host.Execute(c);
+            }
+            return Output.Skip(start).ToList();
+        }
+
+        /// <summary>The last value the host printed for a text, in the lines given.</summary>
+        public static string Text(IEnumerable<string> lines, string name)
+        {
+            var prefix = name + " = \"";
+            var line = lines.LastOrDefault(l => l.StartsWith(prefix));
+            return line?.Substring(prefix.Length, line.Length - prefix.Length - 1);
+        }
+
+        /// <summary>Restarts the game on the same data folder, as a player reopening it.</summary>
+        public Play Restart(string scene = "Main")
+        {
+            Host.Quit();
+            return new Play(scene, 2, DataPath);
+        }
+    }
+}
