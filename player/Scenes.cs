@@ -62,6 +62,7 @@ namespace Player
                     new KeyValuePair<float, string>(0.25f, "HitEvent"),
                     new KeyValuePair<float, string>(0.25f, "HitSound" + n));
             }
+            MonsterData.monsterData.ShakingEnemy.AddComponent<CameraShake>();
             OptionManager.optionManager.inputField.textComponent = OptionManager.optionManager.InputText;
             foreach (var go in Engine.objects)
             {

@@ -31,16 +31,18 @@ public class RewardTextMove : MonoBehaviour
     private void UpdateRewardText()
     {
         // Rebuilds the gold formula of the matching award: kill gold without the golden sword, the
-        // sword bonus alone while HP is above 0, or the sword bonus plus kill gold on a kill.
+        // sword bonus alone while HP is above 0, or the sword bonus plus kill gold on a kill. The
+        // sword bonus has GoldSwordFun's stage tier: x1 up to stage 10, x2 up to 20, x3 up to 30.
         // "#,###0" groups thousands, so 12345 shows as +12,345.
+        int goldSwordTier = DataCtrl.dataCtrl.currentStage <= 10 ? 1 : DataCtrl.dataCtrl.currentStage <= 20 ? 2 : 3;
         if (GoldSwordManager.goldSwordManager.isGoldsword == 0)
             gameObject.GetComponent<Text>().text = "+" + string.Format("{0:#,###0}", MonsterData.monsterData.currentReward * (ItemData.itemData.costumeBuff[ItemData.itemData.currentCostume] + ItemData.itemData.CostumeLvUpBuff[ItemData.itemData.currentCostume]) * DataCtrl.dataCtrl.adsGoldBuff);
         else if (GoldSwordManager.goldSwordManager.isGoldsword == 1)
         {
             if(MonsterData.monsterData.monsterCurrentHp > 0)
-                gameObject.GetComponent<Text>().text = "+" + string.Format("{0:#,###0}", MonsterData.monsterData.reward[DataCtrl.dataCtrl.stageLv - 1] * DataCtrl.dataCtrl.adsGoldBuff);
+                gameObject.GetComponent<Text>().text = "+" + string.Format("{0:#,###0}", MonsterData.monsterData.reward[DataCtrl.dataCtrl.stageLv - 1] * goldSwordTier * DataCtrl.dataCtrl.adsGoldBuff);
             else
-                gameObject.GetComponent<Text>().text = "+" + string.Format("{0:#,###0}", MonsterData.monsterData.reward[DataCtrl.dataCtrl.stageLv - 1] * DataCtrl.dataCtrl.adsGoldBuff + MonsterData.monsterData.currentReward * (ItemData.itemData.costumeBuff[ItemData.itemData.currentCostume] + ItemData.itemData.CostumeLvUpBuff[ItemData.itemData.currentCostume]) * DataCtrl.dataCtrl.adsGoldBuff);
+                gameObject.GetComponent<Text>().text = "+" + string.Format("{0:#,###0}", MonsterData.monsterData.reward[DataCtrl.dataCtrl.stageLv - 1] * goldSwordTier * DataCtrl.dataCtrl.adsGoldBuff + MonsterData.monsterData.currentReward * (ItemData.itemData.costumeBuff[ItemData.itemData.currentCostume] + ItemData.itemData.CostumeLvUpBuff[ItemData.itemData.currentCostume]) * DataCtrl.dataCtrl.adsGoldBuff);
         }
     }
 

@@ -94,7 +94,7 @@ public class UIManager : MonoBehaviour
     /// Background sprites chosen by stage band in BGImageSetting; the Inspector can resize this
     /// array, and the stage-to-index mapping there is not in stage order.
     /// </summary>
-    public Sprite[] BGImage = new Sprite[6];
+    public Sprite[] BGImage = new Sprite[7];
     public Sprite[] BGBookImage = new Sprite[2];
 
     /// <summary>
