@@ -522,7 +522,7 @@ public class ClickScreen : MonoBehaviour
         }
         else if (DataCtrl.dataCtrl.gold5BuffItem == 0)
         {
-            if (DataCtrl.dataCtrl.adsGemRemainTime > 0)
+            if (DataCtrl.dataCtrl.adsGoldRemainTime > 0)
             {
                 DataCtrl.dataCtrl.adsGoldBuff = 5;
             }

@@ -316,7 +316,7 @@ public class MessageManager : MonoBehaviour
             }
             else if(messageKind == 8)
             {
-                MessageText.text = "Purchased 1,000 gems";
+                MessageText.text = "Purchased 1,400 gems";
             }
             else if(messageKind == 9)
             {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -20,12 +21,35 @@ namespace Tests
         /// <summary>Starts on Title, or straight on Main (after a frame that runs every Start).</summary>
         public Play(string scene = "Main", int seed = 1, string dataPath = null)
         {
+            FreshStatics();
             DataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
             UnityEngine.Random.InitState(seed);
             Host = new Host(DataPath, Output.Add, scene);
             if (scene == "Main")
             {
                 Run("wait 0.1");
+            }
+        }
+
+        static List<Tuple<FieldInfo, object>> statics;
+
+        /// <summary>
+        /// Puts the game's static fields back to their first values, as a new process would have
+        /// them (the banner's once-per-run flag, the store connection, the singletons).
+        /// </summary>
+        static void FreshStatics()
+        {
+            if (statics == null)
+            {
+                statics = typeof(DataCtrl).Assembly.GetTypes()
+                    .Where(t => t.Namespace == null || t.Namespace == "CompleteProject")
+                    .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    .Where(f => !f.IsLiteral && !f.IsInitOnly)
+                    .Select(f => Tuple.Create(f, f.GetValue(null))).ToList();
+            }
+            foreach (var s in statics)
+            {
+                s.Item1.SetValue(null, s.Item2);
             }
         }
 
