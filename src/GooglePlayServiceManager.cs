@@ -55,7 +55,7 @@ public class GooglePlayServiceManager : MonoBehaviour
         }
         else
         {
-            return;
+            Social.ShowAchievementsUI();
         }
     }
 
