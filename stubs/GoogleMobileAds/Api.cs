@@ -34,7 +34,6 @@ namespace GoogleMobileAds.Api
 
     public class AdFailedToLoadEventArgs : EventArgs
     {
-        public string Message;
     }
 
     public class CustomNativeEventArgs : EventArgs
@@ -85,11 +84,6 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request)
         {
             loaded = true;
-        }
-
-        public bool IsLoaded()
-        {
-            return loaded;
         }
 
         public void Show()

@@ -8,13 +8,10 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume = 1f;
-        public bool isPlaying;
 
         public void Play()
         {
-            isPlaying = true;
             Engine.sounds.Add(gameObject.name);
         }
 
@@ -25,17 +22,14 @@ namespace UnityEngine
 
         public void Stop()
         {
-            isPlaying = false;
         }
 
         public void Pause()
         {
-            isPlaying = false;
         }
 
         public void UnPause()
         {
-            isPlaying = true;
         }
     }
 
@@ -80,11 +74,6 @@ namespace UnityEngine
             {
                 Engine.animators.Add(this);
             }
-        }
-
-        public string CurrentClip
-        {
-            get { return playing?.name; }
         }
 
         public IList<string> Triggers

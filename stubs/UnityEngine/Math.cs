@@ -31,23 +31,15 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
-        public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
-        public override bool Equals(object o) { return o is Vector3 v && v == this; }
-        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode(); }
-        public override string ToString() { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ", " + z.ToString("0.00") + ")"; }
     }
 
     /// <summary>Only stores the Euler angles it was made from.</summary>
     public struct Quaternion
     {
         public Vector3 eulerAngles;
-
-        public static Quaternion identity { get { return new Quaternion(); } }
 
         public static Quaternion Euler(float x, float y, float z)
         {
@@ -73,14 +65,8 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0); } }
         public static Color green { get { return new Color(0, 1, 0); } }
         public static Color cyan { get { return new Color(0, 1, 1); } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
         public static Color operator -(Color x, Color y) { return new Color(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a); }
         public static Color operator +(Color x, Color y) { return new Color(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a); }
-        public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
-        public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public override bool Equals(object o) { return o is Color c && c == this; }
-        public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
-        public override string ToString() { return "RGBA(" + r.ToString("0.000") + ", " + g.ToString("0.000") + ", " + b.ToString("0.000") + ", " + a.ToString("0.000") + ")"; }
     }
 
     public struct Color32
@@ -117,11 +103,6 @@ namespace UnityEngine
         public static float Range(float min, float max)
         {
             return min + (float)random.NextDouble() * (max - min);
-        }
-
-        public static float value
-        {
-            get { return (float)random.NextDouble(); }
         }
 
         public static Vector2 insideUnitCircle

@@ -29,11 +29,6 @@ namespace UnityEngine
         {
             Engine.DestroyLater(obj, t);
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public class GameObject : Object
@@ -41,10 +36,6 @@ namespace UnityEngine
         public readonly List<Component> components = new List<Component>();
         private bool active = true;
         public Transform transform;
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name)
         {
@@ -171,30 +162,15 @@ namespace UnityEngine
             Engine.CancelInvoke(this, methodName);
         }
 
-        public void CancelInvoke()
-        {
-            Engine.CancelInvoke(this, null);
-        }
-
         public Coroutine StartCoroutine(string methodName)
         {
             var m = Engine.FindMethod(GetType(), methodName);
             return Engine.StartCoroutine(this, methodName, (IEnumerator)m.Invoke(this, null));
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            return Engine.StartCoroutine(this, null, routine);
-        }
-
         public void StopCoroutine(string methodName)
         {
             Engine.StopCoroutine(this, methodName);
-        }
-
-        public void StopAllCoroutines()
-        {
-            Engine.StopCoroutine(this, null);
         }
     }
 
@@ -226,18 +202,13 @@ namespace UnityEngine
     {
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1, 1, 1);
-        public Quaternion rotation = Quaternion.identity;
+        public Quaternion rotation;
         public Transform parent;
 
         public Vector3 position
         {
             get { return parent == null ? localPosition : parent.position + localPosition; }
             set { localPosition = parent == null ? value : value - parent.position; }
-        }
-
-        public void SetParent(Transform p)
-        {
-            SetParent(p, true);
         }
 
         public void SetParent(Transform p, bool worldPositionStays)
@@ -253,11 +224,6 @@ namespace UnityEngine
         public void Rotate(float x, float y, float z)
         {
             rotation = Quaternion.Euler(rotation.eulerAngles.x + x, rotation.eulerAngles.y + y, rotation.eulerAngles.z + z);
-        }
-
-        public void Rotate(Vector3 euler)
-        {
-            Rotate(euler.x, euler.y, euler.z);
         }
 
         internal void CopyFrom(Transform t)

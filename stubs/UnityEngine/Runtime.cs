@@ -13,11 +13,6 @@ namespace UnityEngine
         {
             get { return Engine.FrameTime; }
         }
-
-        public static float time
-        {
-            get { return (float)Engine.time; }
-        }
     }
 
     public enum KeyCode

@@ -25,7 +25,6 @@ namespace UnityEngine.UI
 
     public class Slider : Behaviour
     {
-        public float minValue;
         float max = 1f;
         float current;
 
@@ -42,7 +41,7 @@ namespace UnityEngine.UI
         public float value
         {
             get { return current; }
-            set { current = value < minValue ? minValue : value > maxValue ? maxValue : value; }
+            set { current = value < 0 ? 0 : value > maxValue ? maxValue : value; }
         }
     }
 
