@@ -92,11 +92,18 @@ namespace Player
             }
         }
 
+        /// <summary>The scene's component named before the last dot of Class.member, and the member.</summary>
+        static Component Find(string name, out string member)
+        {
+            var dot = name.LastIndexOf('.');
+            member = name.Substring(dot + 1);
+            return dot > 0 ? Find(name.Substring(0, dot)) : null;
+        }
+
         void Tap(string command)
         {
-            var dot = command.LastIndexOf('.');
-            var target = dot > 0 ? Find(command.Substring(0, dot)) : null;
-            var method = target?.GetType().GetMethod(command.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public, null, System.Type.EmptyTypes, null);
+            var target = Find(command, out var member);
+            var method = target?.GetType().GetMethod(member, BindingFlags.Instance | BindingFlags.Public, null, System.Type.EmptyTypes, null);
             if (method == null)
             {
                 Engine.Log("unknown: " + command);
@@ -107,9 +114,8 @@ namespace Player
 
         void Type(string field, string text)
         {
-            var dot = field.LastIndexOf('.');
-            var target = dot > 0 ? Find(field.Substring(0, dot)) : null;
-            var input = target?.GetType().GetField(field.Substring(dot + 1))?.GetValue(target) as InputField;
+            var target = Find(field, out var member);
+            var input = target?.GetType().GetField(member)?.GetValue(target) as InputField;
             if (input == null)
             {
                 Engine.Log("unknown: " + field);

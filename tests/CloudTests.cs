@@ -124,7 +124,7 @@ namespace Tests
             play = play.Restart();
             Assert.Equal((4900.0, 2.0, 4, 4, 2), (Data.gold, Data.attackLv, Data.stageLv, Data.currentStage, Items.swordSumC));
             Assert.Equal(time, Data.playTime);
-            var lines = play.Run("wait 2");
+            play.Run("wait 2");
             Assert.Equal(time + 2, Data.playTime);
             Assert.StartsWith("<Dismal Marsh 4>", Play.Text(play.Output, "UIManager.StageText"));
         }

@@ -14,15 +14,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            if (original is GameObject go)
-            {
-                return (T)(Object)go.Clone();
-            }
-            if (original is Component c)
-            {
-                return (T)(Object)c.gameObject.Clone().components[c.gameObject.components.IndexOf(c)];
-            }
-            return original;
+            return original is GameObject go ? (T)(Object)go.Clone() : original;
         }
 
         public static void Destroy(Object obj, float t = 0f)
@@ -95,8 +87,7 @@ namespace UnityEngine
         {
             foreach (var c in components.ToList())
             {
-                var m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-                m?.Invoke(c, null);
+                Engine.FindMethod(c.GetType(), methodName)?.Invoke(c, null);
             }
         }
 
