@@ -26,15 +26,6 @@ public class AdmobScript_RewardVideo : MonoBehaviour
         RequestRewardBasedVideo();
     }
 
-    private void OnDestroy()
-    {
-        if (rewardBasedVideo != null)
-        {
-            rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
-            rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
-        }
-    }
-
     private void RequestRewardBasedVideo()
     {
         string androidRewardID = "YOUR_ADMOB_REWARD_UNIT_ID";

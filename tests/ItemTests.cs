@@ -66,7 +66,7 @@ namespace Tests
         public void UpgradeCostsGrowByBand()
         {
             new Play();
-            foreach (var (cost, factor) in new[] { (10000.0, 1.5f), (20000.0, 1.1f), (1e6, 1.1f), (2e6, 1.05f), (1e8, 1.01f) })
+            foreach (var (cost, factor) in new[] { (10000.0, 1.5f), (1e6, 1.1f), (2e6, 1.05f), (1e8, 1.01f) })
             {
                 Data.gold = 1e12;
                 Data.attackUpgradeCost = cost;

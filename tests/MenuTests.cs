@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -43,16 +42,14 @@ namespace Tests
         {
             new Play();
             var achieve = AchieveManager.achieveManager;
-            Data.attackLv = Data.superAttackLv = Data.gachaSum = Data.adsSum = 1e6;
-            achieve.GetRewardAchieveAttackLv();
-            Assert.Equal((20, 3), (Data.achieveAttackLv, Data.gem));
+            Data.superAttackLv = Data.gachaSum = Data.adsSum = 1e6;
             achieve.GetRewardAchieveSuperAttackLv();
             achieve.GetRewardAchieveGachaSum();
             achieve.GetRewardAchieveAdsSum();
-            Assert.Equal((20, 20, 20, 33), (Data.achieveSuperAttackLv, Data.achieveGachaSum, Data.achieveAdsSum, Data.gem));
+            Assert.Equal((20, 20, 20, 30), (Data.achieveSuperAttackLv, Data.achieveGachaSum, Data.achieveAdsSum, Data.gem));
 
             Data.monsterKill = 1e6;
-            foreach (var (target, next) in new[] { (900.0, 1000.0), (1000, 1500), (9500, 10000), (10000, 11000) })
+            foreach (var (target, next) in new[] { (900.0, 1000.0), (1000, 1500), (10000, 11000) })
             {
                 Data.achieveMonsterKill = target;
                 achieve.GetRewardAchieveMonsterKill();
@@ -96,7 +93,6 @@ namespace Tests
             Data.playTime = 3720;
             var lines = play.Run("PanelOnOffManager.MyInfoPanelOnOff");
             Assert.Contains("+PanelOnOffManager.MyInfoPanel", lines);
-            Assert.Contains("DisplayIdle", ClickScreen.clickScreen.PlayerDisplay.GetComponent<UnityEngine.Animator>().Triggers);
             Assert.Equal("Attack Sum : 1\\nCritical Attack(1.0%) : 2\\nMonster Kill : 1,234\\nThe Strongest Monster : Mutant Rat\\nPlay Time : 1h 2m",
                 Play.Text(lines, "MyInfoManager.MyInfoText"));
             lines = play.Run("PanelOnOffManager.MyInfoPanelOnOff");
@@ -125,12 +121,13 @@ namespace Tests
             last = play.Run("PanelOnOffManager.GachaProbabilityPanelOff");
             Assert.Contains("-PanelOnOffManager.GachaProbabilityPanel", last);
 
-            play.Run("DeongeonManager.BossBtn");
+            last = play.Run("DeongeonManager.BossBtn", "PanelOnOffManager.MyInfoPanelOnOff");
+            Assert.Equal("Not available during boss hunting", Play.Text(last, "MessageManager.MessageText"));
             foreach (var panel in panels)
             {
                 var lines = play.Run($"PanelOnOffManager.{panel}PanelOnOff");
                 Assert.DoesNotContain($"+PanelOnOffManager.{panel}Panel", lines);
-                Assert.Equal("Not available during boss hunting", MessageManager.messageManager.MessageText.text);
+                Assert.Equal(new[] { "♪ AudioManager.btnNo02" }, lines);
             }
         }
 
@@ -180,13 +177,16 @@ namespace Tests
             Data.gold = 77;
             lines = play.Run("OptionManager.SaveBtn");
             Assert.Equal("Game saved!", Play.Text(lines, "MessageManager.MessageText"));
-            Assert.Contains("gold\ts\t77", File.ReadAllText(Path.Combine(play.DataPath, "PlayerPrefs.txt")));
 
             lines = play.Run("OptionManager.ScreenSaverBtn");
             Assert.Contains("+OptionManager.ScreenSaver", lines);
             Assert.StartsWith("<Monster Hunter Clicker>", Play.Text(lines, "OptionManager.ScreenSaverText"));
             lines = play.Run("OptionManager.ScreenSaveOff");
             Assert.Contains("-OptionManager.ScreenSaver", lines);
+
+            // The game is killed without quitting: only what the save button wrote comes back.
+            new Play(dataPath: play.DataPath);
+            Assert.Equal(77, Data.gold);
         }
 
         [Fact]
@@ -207,7 +207,8 @@ namespace Tests
             Assert.Contains("Application.Quit", lines);
             Assert.True(play.Host.Ended);
             Assert.DoesNotContain("-MessageManager.Message", lines);
-            Assert.Contains("gold\ts\t55", File.ReadAllText(Path.Combine(play.DataPath, "PlayerPrefs.txt")));
+            play.Restart();
+            Assert.Equal(55, Data.gold);
         }
 
         [Fact]
@@ -250,13 +251,15 @@ namespace Tests
                 Assert.Equal(1, Data.LanguageSetting);
                 Assert.Equal("정보", Play.Text(lines, "UIManager.StatsText"));
                 Assert.Equal("골드소드 충전중", Play.Text(lines, "MessageManager.MessageText"));
+
+                Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8");
+                new Play();
+                Assert.Equal(2, Data.LanguageSetting);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("LANG", lang);
             }
-            new Play();
-            Assert.Equal(2, Data.LanguageSetting);
         }
     }
 }

@@ -53,7 +53,10 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs the commands and returns what the host printed for them.</summary>
+        /// <summary>
+        /// Runs the commands and returns what the host printed for them; fails when the game threw
+        /// (the host prints it as "XException: message").
+        /// </summary>
         public List<string> Run(params string[] commands)
         {
             var start = Output.Count;
@@ -61,6 +64,7 @@ namespace Tests
             {
                 Host.Execute(c);
             }
+            Assert.DoesNotContain(Output, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\w*Exception: "));
             return Output.Skip(start).ToList();
         }
 

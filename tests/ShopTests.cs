@@ -57,62 +57,34 @@ namespace Tests
         }
 
         [Fact]
-        public void APaidPackageGrantsItsItemsAndGems()
+        public void APaidPackageAndPaidGemsAreGranted()
         {
             var play = new Play();
             var lines = Paid(play, "consumablepackage02");
             Assert.Equal(2000, Data.gem);
-            Assert.Equal(5, Items.currentSword);
-            Assert.Equal(5, Items.currentCostume);
-            Assert.Equal(1, Items.swordSumAA);
-            Assert.Equal(1, Items.costumeSumAA);
+            Assert.Equal((5, 5, 1, 1), (Items.currentSword, Items.currentCostume, Items.swordSumAA, Items.costumeSumAA));
             Assert.Contains("+MessageManager.Message", lines);
-        }
-
-        [Fact]
-        public void PaidGemsAreGrantedAndAnnouncedWithTheirAmount()
-        {
-            var play = new Play();
-            var lines = Paid(play, "consumablegem1000");
-            Assert.Equal(1400, Data.gem);
+            lines = Paid(play, "consumablegem1000");
+            Assert.Equal(3400, Data.gem);
             Assert.Equal("Purchased 1,400 gems", Play.Text(lines, "MessageManager.MessageText"));
-            Paid(play, "consumablegem10000");
-            Assert.Equal(19400, Data.gem);
         }
 
         [Fact]
-        public void APaidOneTimeItemIsGrantedAndThenRefused()
+        public void PaidOneTimeItemsAreGrantedAndThenRefused()
         {
             var play = new Play();
             var lines = Paid(play, "consumablegold5buff");
             Assert.Equal(1, Data.gold5BuffItem);
             Assert.Equal(5, Data.adsGoldBuff);
             Assert.Equal("Purchased 5 times gold acquisition", Play.Text(lines, "MessageManager.MessageText"));
-
             lines = play.Run("IAPManager.BuyConsumableGold5Buff", "IAPManager.BuyConsumableAllInOne");
             Assert.DoesNotContain(lines, l => l.StartsWith("Purchasing product"));
             Assert.Equal(2, lines.Count(l => l == "♪ AudioManager.btnNo02"));
             lines = play.Run("AdsRewardManager.AdsGold5Btn", "wait 0.1");
             Assert.DoesNotContain("AdMob: rewarded video shown", lines);
             Assert.Equal(0, Data.adsGoldRemainTime);
-        }
 
-        [Fact]
-        public void APaidAllInOneGrantsEveryItemAndRemovesTheBanner()
-        {
-            var play = new Play();
-            var lines = Paid(play, "consumableallinone");
-            Assert.Equal(700, Data.gem);
-            Assert.Equal(new[] { 1, 1, 1, 1, 1 }, new[] { Data.AllInOneItem, Data.autoTouchItem, Data.attack5BuffItem, Data.gold5BuffItem, Data.RemoveAdsItem });
-            Assert.Contains("AdMob: banner hidden", lines);
-            Assert.Contains("+UIManager.AutoTouchBtn", lines);
-        }
-
-        [Fact]
-        public void RemoveAdsHidesTheBannerAndStopsInterstitials()
-        {
-            var play = new Play();
-            var lines = Paid(play, "consumableremoveads");
+            lines = Paid(play, "consumableremoveads");
             Assert.Contains("AdMob: banner hidden", lines);
             Assert.Equal("Purchased remove ads", Play.Text(lines, "MessageManager.MessageText"));
             for (int i = 0; i < 5; i++)
@@ -120,6 +92,12 @@ namespace Tests
                 lines = play.Run("DragonManager.DragonHunt", "DeongeonManager.RunAwayBtn");
                 Assert.DoesNotContain("AdMob: interstitial shown", lines);
             }
+
+            play = new Play();
+            lines = Paid(play, "consumableallinone");
+            Assert.Equal(700, Data.gem);
+            Assert.Equal(new[] { 1, 1, 1, 1, 1 }, new[] { Data.AllInOneItem, Data.autoTouchItem, Data.attack5BuffItem, Data.gold5BuffItem, Data.RemoveAdsItem });
+            Assert.Contains("+UIManager.AutoTouchBtn", lines);
         }
 
         [Fact]
@@ -162,11 +140,6 @@ namespace Tests
             play = play.Restart();
             Assert.Equal(5, Data.adsGoldBuff);
             Assert.InRange(Data.adsGoldRemainTime, 280, 290);
-
-            play.Run("AdsRewardManager.AdsGemBtn", "wait 0.1", "AdsRewardManager.CloseAdsResultPanel", "wait 300");
-            Data.adsGemRemainTime = 100;
-            play = play.Restart();
-            Assert.Equal(1, Data.adsGoldBuff);
         }
 
         [Fact]

@@ -3,7 +3,6 @@
 // the rewarded video loads at once and, on Show, raises its rewarded and closed events on the next
 // frame.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -17,11 +16,8 @@ namespace GoogleMobileAds.Api
     {
         public class Builder
         {
-            readonly List<string> devices = new List<string>();
-
             public Builder AddTestDevice(string deviceId)
             {
-                devices.Add(deviceId);
                 return this;
             }
 
@@ -42,17 +38,12 @@ namespace GoogleMobileAds.Api
 
     public class Reward : EventArgs
     {
-        public string Type;
-        public double Amount;
     }
 
     public class BannerView
     {
-        readonly string adUnitId;
-
         public BannerView(string adUnitId, AdSize adSize, AdPosition position)
         {
-            this.adUnitId = adUnitId;
         }
 
         public void LoadAd(AdRequest request)
@@ -105,10 +96,10 @@ namespace GoogleMobileAds.Api
 
     public class RewardBasedVideoAd
     {
-        static readonly RewardBasedVideoAd instance = new RewardBasedVideoAd();
+        /// <summary>One per process, as the plug-in's; Engine.Reset makes a fresh one.</summary>
+        internal static RewardBasedVideoAd instance = new RewardBasedVideoAd();
         bool loaded;
 
-        public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<Reward> OnAdRewarded;
         public event EventHandler<EventArgs> OnAdClosed;
 
@@ -120,7 +111,6 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request, string adUnitId)
         {
             loaded = true;
-            OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
 
         public bool IsLoaded()
@@ -138,7 +128,7 @@ namespace GoogleMobileAds.Api
             Engine.Log("AdMob: rewarded video shown");
             Engine.OnNextFrame(() =>
             {
-                OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+                OnAdRewarded?.Invoke(this, new Reward());
                 OnAdClosed?.Invoke(this, EventArgs.Empty);
             });
         }

@@ -28,7 +28,7 @@ namespace GooglePlayGames
 
         public static PlayGamesPlatform Instance
         {
-            get { return instance ?? (instance = new PlayGamesPlatform(PlayGamesClientConfiguration.DefaultConfiguration)); }
+            get { return instance; }
         }
 
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)

@@ -57,7 +57,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        readonly List<string> triggers = new List<string>();
         AnimationClip playing;
         float clipTime;
         int nextEvent;
@@ -76,14 +75,8 @@ namespace UnityEngine
             }
         }
 
-        public IList<string> Triggers
-        {
-            get { return triggers; }
-        }
-
         public void SetTrigger(string name)
         {
-            triggers.Add(name);
             if (!clips.ContainsKey(name))
             {
                 return;
@@ -101,11 +94,6 @@ namespace UnityEngine
         public void SetFloat(string name, float value)
         {
             floats[name] = value;
-        }
-
-        public float GetFloat(string name)
-        {
-            return floats.TryGetValue(name, out var v) ? v : 0f;
         }
 
         void Play(string name)

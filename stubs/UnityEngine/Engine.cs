@@ -44,6 +44,7 @@ namespace UnityEngine
             QuitRequested = false;
             time = 0;
             PlayerPrefs.Unload();
+            GoogleMobileAds.Api.RewardBasedVideoAd.instance = new GoogleMobileAds.Api.RewardBasedVideoAd();
         }
 
         public static void Log(string line)
@@ -75,10 +76,6 @@ namespace UnityEngine
 
         static void EndScene()
         {
-            foreach (var b in behaviours.ToList())
-            {
-                Call(b, "OnDestroy");
-            }
             objects.Clear();
             behaviours.Clear();
             animators.Clear();
@@ -95,7 +92,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Gives every null public or [SerializeField] field of an object type a blank object named
+        /// Gives every null public field of an object type a blank object named
         /// Owner.field: the stand-in for what the scene file held.
         /// </summary>
         internal static void FillFields(MonoBehaviour b)
@@ -103,12 +100,8 @@ namespace UnityEngine
             var owner = b.GetType().Name;
             for (var type = b.GetType(); type != typeof(MonoBehaviour); type = type.BaseType)
             {
-                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
-                    if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)
-                    {
-                        continue;
-                    }
                     var name = owner + "." + f.Name;
                     if (f.FieldType.IsArray)
                     {
@@ -269,10 +262,7 @@ namespace UnityEngine
         {
             if (c is MonoBehaviour b)
             {
-                if (behaviours.Remove(b))
-                {
-                    Call(b, "OnDestroy");
-                }
+                behaviours.Remove(b);
                 coroutines.RemoveAll(co => co.owner == b);
                 invokes.RemoveAll(i => i.Item1 == b);
             }

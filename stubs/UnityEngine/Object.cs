@@ -14,7 +14,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return original is GameObject go ? (T)(Object)go.Clone() : original;
+            return (T)(Object)((GameObject)(Object)original).Clone();
         }
 
         public static void Destroy(Object obj, float t = 0f)
@@ -96,20 +96,6 @@ namespace UnityEngine
             var go = new GameObject(name + "(Clone)");
             go.active = active;
             go.transform.CopyFrom(transform);
-            foreach (var c in components)
-            {
-                if (c is Transform)
-                {
-                    continue;
-                }
-                var copy = c.Copy();
-                copy.gameObject = go;
-                go.components.Add(copy);
-                if (copy is MonoBehaviour b)
-                {
-                    Engine.AddBehaviour(b);
-                }
-            }
             return go;
         }
     }
@@ -126,11 +112,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
-        }
-
-        internal virtual Component Copy()
-        {
-            return (Component)MemberwiseClone();
         }
     }
 
@@ -228,25 +209,12 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Rect rect = new Rect(0, 0, 100, 100);
+        public Rect rect = new Rect { width = 100, height = 100 };
     }
 
     public struct Rect
     {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height)
-        {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
-        }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute
-    {
+        public float width, height;
     }
 
     [AttributeUsage(AttributeTargets.Field)]

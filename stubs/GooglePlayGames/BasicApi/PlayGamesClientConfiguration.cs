@@ -3,13 +3,11 @@ namespace GooglePlayGames.BasicApi
 {
     public enum DataSource
     {
-        ReadCacheOrNetwork,
-        ReadNetworkOnly
+        ReadCacheOrNetwork
     }
 
     public class PlayGamesClientConfiguration
     {
-        public static readonly PlayGamesClientConfiguration DefaultConfiguration = new PlayGamesClientConfiguration();
         internal bool savedGames;
 
         public class Builder

@@ -16,7 +16,6 @@ namespace UnityEngine.SocialPlatforms
         void ReportScore(long score, string board, Action<bool> callback);
         void ReportProgress(string achievementID, double progress, Action<bool> callback);
         void ShowAchievementsUI();
-        void ShowLeaderboardUI();
     }
 }
 
@@ -46,11 +45,6 @@ namespace UnityEngine
         public static void ShowAchievementsUI()
         {
             Active.ShowAchievementsUI();
-        }
-
-        public static void ShowLeaderboardUI()
-        {
-            Active.ShowLeaderboardUI();
         }
     }
 }

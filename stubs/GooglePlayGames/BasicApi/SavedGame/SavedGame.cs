@@ -8,23 +8,16 @@ namespace GooglePlayGames.BasicApi.SavedGame
 {
     public enum SavedGameRequestStatus
     {
-        Success = 1,
-        TimeoutError = -1,
-        InternalError = -2,
-        AuthenticationError = -3,
-        BadInputError = -4
+        Success = 1
     }
 
     public enum ConflictResolutionStrategy
     {
-        UseLongestPlaytime,
-        UseOriginal,
-        UseUnmerged
+        UseLongestPlaytime
     }
 
     public interface ISavedGameMetadata
     {
-        bool IsOpen { get; }
         string Filename { get; }
     }
 
@@ -50,7 +43,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
     {
         class Metadata : ISavedGameMetadata
         {
-            public bool IsOpen { get; set; }
             public string Filename { get; set; }
         }
 
@@ -61,32 +53,17 @@ namespace GooglePlayGames.BasicApi.SavedGame
 
         public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
-            if (string.IsNullOrEmpty(filename))
-            {
-                callback(SavedGameRequestStatus.BadInputError, null);
-                return;
-            }
-            callback(SavedGameRequestStatus.Success, new Metadata { IsOpen = true, Filename = filename });
+            callback(SavedGameRequestStatus.Success, new Metadata { Filename = filename });
         }
 
         public void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
         {
-            if (metadata == null || !metadata.IsOpen)
-            {
-                completedCallback(SavedGameRequestStatus.BadInputError, null);
-                return;
-            }
             var path = PathOf(metadata.Filename);
             completedCallback(SavedGameRequestStatus.Success, File.Exists(path) ? File.ReadAllBytes(path) : new byte[0]);
         }
 
         public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
-            if (metadata == null || !metadata.IsOpen)
-            {
-                callback(SavedGameRequestStatus.BadInputError, null);
-                return;
-            }
             Directory.CreateDirectory(Path.GetDirectoryName(PathOf(metadata.Filename)));
             File.WriteAllBytes(PathOf(metadata.Filename), updatedBinaryData);
             callback(SavedGameRequestStatus.Success, metadata);
