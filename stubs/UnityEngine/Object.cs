@@ -12,9 +12,9 @@ namespace UnityEngine
     {
         public string name = "";
 
-        public static T Instantiate<T>(T original) where T : Object
+        public static GameObject Instantiate(GameObject original)
         {
-            return (T)(Object)((GameObject)(Object)original).Clone();
+            return original.Clone();
         }
 
         public static void Destroy(Object obj, float t = 0f)
