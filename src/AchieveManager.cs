@@ -509,6 +509,8 @@ public class AchieveManager : MonoBehaviour
                     DataCtrl.dataCtrl.adsSum >= DataCtrl.dataCtrl.achieveAdsSum ||
                     DataCtrl.dataCtrl.playTime >= DataCtrl.dataCtrl.achievePlayTime){
                 CallIconForAchieveOnMenuBar.SetActive(true);
+            }else{
+                CallIconForAchieveOnMenuBar.SetActive(false);
             }
         }else{
             CallIconForAchieveOnMenuBar.SetActive(false);

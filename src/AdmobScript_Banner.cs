@@ -17,7 +17,7 @@ public class AdmobScript_Banner : MonoBehaviour
     /// </summary>
     private static bool isAdsBannerSet = false;
 
-    private BannerView _banner;
+    private static BannerView _banner;
     private InterstitialAd _interstitial_ad;
     public int interstitialAdCount;
 

@@ -6,7 +6,7 @@ public class CameraShake : MonoBehaviour
     float decreaseShake = 1f;
 
     private float shakes;
-    private Vector2 OriginalPos;
+    private Vector3 OriginalPos;
     public bool isShaking;
 
     // Start is called before the first frame update
@@ -43,7 +43,7 @@ public class CameraShake : MonoBehaviour
         {
             if (shakes > 0)
             {
-                gameObject.transform.position = (Vector3)(OriginalPos + Random.insideUnitCircle * shakeAmount);
+                gameObject.transform.position = OriginalPos + (Vector3)(Random.insideUnitCircle * shakeAmount);
 
                 shakes -= decreaseShake * Time.deltaTime;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
+using System.Globalization;
 
 public class CloudSaveLoadManager : MonoBehaviour
 {
@@ -36,8 +37,8 @@ public class CloudSaveLoadManager : MonoBehaviour
     public void CloudLoadBtnForDev()
     {
         //로드 시간 체크 - 저장되있던 타임과 현재 타임 비교
-        loadTime = System.Convert.ToDateTime(DataCtrl.dataCtrl.loadTimeSave); //data.loadTimeSave의 날짜값을 loadTime변수에 담고
-        DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString(); //loadTime의 값을 string으로 바꿔서 data.loadTimeSave에 저장(PlayerPrefs로 저장하지않아도 된다.), 
+        loadTime = DataCtrl.ParseSavedTime(DataCtrl.dataCtrl.loadTimeSave); //data.loadTimeSave의 날짜값을 loadTime변수에 담고
+        DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString("o"); //loadTime의 값을 string으로 바꿔서 data.loadTimeSave에 저장(PlayerPrefs로 저장하지않아도 된다.), 
         ts = System.DateTime.Now - loadTime; //ts에 현재 지금시간에서 data.loadTimeSave 값을 뺀 시간을 넣음
 
         if (ts.TotalSeconds >= 1) //지금시간에서 타임을 뺀 시간이 1초 이상이면
@@ -45,9 +46,6 @@ public class CloudSaveLoadManager : MonoBehaviour
             CloudLoadFun();
 
             //실제 데이터 로드
-            loadTime = DateTime.Now; //판단에 들어가면 바로 loadTime의 값을 지금 시간값으로 변경 시켜준다
-            DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString(); //변한 loadTime값을 string으로 변경하여 data.loadTimeSave에 저장
-
         }
         else
         {
@@ -59,8 +57,8 @@ public class CloudSaveLoadManager : MonoBehaviour
     public void CloudLoadBtn()
     {
         //로드 시간 체크 - 저장되있던 타임과 현재 타임 비교
-        loadTime = System.Convert.ToDateTime(DataCtrl.dataCtrl.loadTimeSave); //data.loadTimeSave의 날짜값을 loadTime변수에 담고
-        DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString(); //loadTime의 값을 string으로 바꿔서 data.loadTimeSave에 저장(PlayerPrefs로 저장하지않아도 된다.), 
+        loadTime = DataCtrl.ParseSavedTime(DataCtrl.dataCtrl.loadTimeSave); //data.loadTimeSave의 날짜값을 loadTime변수에 담고
+        DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString("o"); //loadTime의 값을 string으로 바꿔서 data.loadTimeSave에 저장(PlayerPrefs로 저장하지않아도 된다.), 
         ts = System.DateTime.Now - loadTime; //ts에 현재 지금시간에서 data.loadTimeSave 값을 뺀 시간을 넣음
 
         if (ts.TotalSeconds >= 43200) //지금시간에서 타임을 뺀 시간이 12시간 이상이면
@@ -68,9 +66,6 @@ public class CloudSaveLoadManager : MonoBehaviour
             CloudLoadFun();
 
             //실제 데이터 로드
-            loadTime = DateTime.Now; //판단에 들어가면 바로 loadTime의 값을 지금 시간값으로 변경 시켜준다
-            DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString(); //변한 loadTime값을 string으로 변경하여 data.loadTimeSave에 저장
-
         }
         else
         {
@@ -122,15 +117,19 @@ public class CloudSaveLoadManager : MonoBehaviour
         PlayCloudDataManager.Instance.LoadFromCloud((dataToLoad) =>
         {
             String[] temp = dataToLoad.Split('/');
+            if (temp.Length < 112) //저장된 데이터가 없거나 짧으면 표시하지 않음
+            {
+                return;
+            }
             for (int i = 0; i < temp.Length; i++)
             {
                 currentSwordTemp = int.Parse(temp[49]);
                 currentCostumeTemp = int.Parse(temp[50]);
                 gemTemp = int.Parse(temp[12]);
-                goldTemp = Double.Parse(temp[11]);
-                attacLvTemp = Double.Parse(temp[18]);
-                criticalPowerLvTemp = Double.Parse(temp[24]);
-                criticalProbabilityLvTemp = Double.Parse(temp[28]);
+                goldTemp = DataCtrl.ParseSaved(temp[11]);
+                attacLvTemp = DataCtrl.ParseSaved(temp[18]);
+                criticalPowerLvTemp = DataCtrl.ParseSaved(temp[24]);
+                criticalProbabilityLvTemp = DataCtrl.ParseSaved(temp[28]);
                 stageLvTemp = int.Parse(temp[37]);
             }
         });
@@ -138,6 +137,10 @@ public class CloudSaveLoadManager : MonoBehaviour
 
     private void SavedDataCheck()
     {
+        if (stageLvTemp == 0) //클라우드 데이터를 아직 받지 못함
+        {
+            return;
+        }
         if(DataCtrl.dataCtrl.LanguageSetting == 1)
         {
             DataInfoText.text = "저장된 데이터를 꼭 확인해주세요.\n(잘못된 데이터를 불러온 경우 책임지지 않습니다)\n\n"
@@ -172,6 +175,11 @@ public class CloudSaveLoadManager : MonoBehaviour
         PlayCloudDataManager.Instance.LoadFromCloud((dataToLoad) =>
         {
             String[] temp = dataToLoad.Split('/');
+            if (temp.Length < 112) //저장된 데이터가 없거나 짧으면 불러오지 않음
+            {
+                return;
+            }
+            Array.ForEach(temp, s => DataCtrl.ParseSaved(s)); //덮어쓰기 전에 모든 값이 읽히는지 확인
 
             for (int i = 0; i < temp.Length; i++)
             {
@@ -186,48 +194,48 @@ public class CloudSaveLoadManager : MonoBehaviour
                 DataCtrl.dataCtrl.gold5BuffItem = int.Parse(temp[8]);
                 DataCtrl.dataCtrl.RemoveAdsItem = int.Parse(temp[9]);
                 DataCtrl.dataCtrl.AllInOneItem = int.Parse(temp[10]);
-                DataCtrl.dataCtrl.gold = double.Parse(temp[11]);
+                DataCtrl.dataCtrl.gold = DataCtrl.ParseSaved(temp[11]);
                 DataCtrl.dataCtrl.gem = int.Parse(temp[12]);
-                DataCtrl.dataCtrl.playTime = double.Parse(temp[13]);
-                DataCtrl.dataCtrl.monsterKill = double.Parse(temp[14]);
-                DataCtrl.dataCtrl.gachaSum = double.Parse(temp[15]);
-                DataCtrl.dataCtrl.adsSum = double.Parse(temp[16]);
-                DataCtrl.dataCtrl.attack = double.Parse(temp[17]);
-                DataCtrl.dataCtrl.attackLv = double.Parse(temp[18]);
-                DataCtrl.dataCtrl.attackPow = double.Parse(temp[19]);
-                DataCtrl.dataCtrl.attackUpgradeCost = double.Parse(temp[20]);
-                DataCtrl.dataCtrl.attackUpgradeCostPow = double.Parse(temp[21]);
-                DataCtrl.dataCtrl.criticalPower = double.Parse(temp[22]);
-                DataCtrl.dataCtrl.criticalPowerPow = double.Parse(temp[23]);
-                DataCtrl.dataCtrl.criticalPowerLv = double.Parse(temp[24]);
-                DataCtrl.dataCtrl.criticalPowerUpgradeCost = double.Parse(temp[25]);
-                DataCtrl.dataCtrl.criticalPowerUpgradeCostPow = double.Parse(temp[26]);
-                DataCtrl.dataCtrl.criticalProbability = double.Parse(temp[27]);
-                DataCtrl.dataCtrl.criticalProbabilityLv = double.Parse(temp[28]);
-                DataCtrl.dataCtrl.criticalProbabilityUpgradeCost = double.Parse(temp[29]);
-                DataCtrl.dataCtrl.criticalProbabilityUpgradeCostPow = double.Parse(temp[30]);
-                DataCtrl.dataCtrl.superAttack = double.Parse(temp[31]);
-                DataCtrl.dataCtrl.superAttackLv = double.Parse(temp[32]);
-                DataCtrl.dataCtrl.superCriticalPower = double.Parse(temp[33]);
-                DataCtrl.dataCtrl.superCriticalPowerLv = double.Parse(temp[34]);
-                DataCtrl.dataCtrl.superCriticalProbability = double.Parse(temp[35]);
-                DataCtrl.dataCtrl.superCriticalProbabilityLv = double.Parse(temp[36]);
+                DataCtrl.dataCtrl.playTime = DataCtrl.ParseSaved(temp[13]);
+                DataCtrl.dataCtrl.monsterKill = DataCtrl.ParseSaved(temp[14]);
+                DataCtrl.dataCtrl.gachaSum = DataCtrl.ParseSaved(temp[15]);
+                DataCtrl.dataCtrl.adsSum = DataCtrl.ParseSaved(temp[16]);
+                DataCtrl.dataCtrl.attack = DataCtrl.ParseSaved(temp[17]);
+                DataCtrl.dataCtrl.attackLv = DataCtrl.ParseSaved(temp[18]);
+                DataCtrl.dataCtrl.attackPow = DataCtrl.ParseSaved(temp[19]);
+                DataCtrl.dataCtrl.attackUpgradeCost = DataCtrl.ParseSaved(temp[20]);
+                DataCtrl.dataCtrl.attackUpgradeCostPow = DataCtrl.ParseSaved(temp[21]);
+                DataCtrl.dataCtrl.criticalPower = DataCtrl.ParseSaved(temp[22]);
+                DataCtrl.dataCtrl.criticalPowerPow = DataCtrl.ParseSaved(temp[23]);
+                DataCtrl.dataCtrl.criticalPowerLv = DataCtrl.ParseSaved(temp[24]);
+                DataCtrl.dataCtrl.criticalPowerUpgradeCost = DataCtrl.ParseSaved(temp[25]);
+                DataCtrl.dataCtrl.criticalPowerUpgradeCostPow = DataCtrl.ParseSaved(temp[26]);
+                DataCtrl.dataCtrl.criticalProbability = DataCtrl.ParseSaved(temp[27]);
+                DataCtrl.dataCtrl.criticalProbabilityLv = DataCtrl.ParseSaved(temp[28]);
+                DataCtrl.dataCtrl.criticalProbabilityUpgradeCost = DataCtrl.ParseSaved(temp[29]);
+                DataCtrl.dataCtrl.criticalProbabilityUpgradeCostPow = DataCtrl.ParseSaved(temp[30]);
+                DataCtrl.dataCtrl.superAttack = DataCtrl.ParseSaved(temp[31]);
+                DataCtrl.dataCtrl.superAttackLv = DataCtrl.ParseSaved(temp[32]);
+                DataCtrl.dataCtrl.superCriticalPower = DataCtrl.ParseSaved(temp[33]);
+                DataCtrl.dataCtrl.superCriticalPowerLv = DataCtrl.ParseSaved(temp[34]);
+                DataCtrl.dataCtrl.superCriticalProbability = DataCtrl.ParseSaved(temp[35]);
+                DataCtrl.dataCtrl.superCriticalProbabilityLv = DataCtrl.ParseSaved(temp[36]);
                 DataCtrl.dataCtrl.stageLv = int.Parse(temp[37]);
                 DataCtrl.dataCtrl.currentStage = int.Parse(temp[38]);
-                DataCtrl.dataCtrl.achieveAttackLv = double.Parse(temp[39]);
-                DataCtrl.dataCtrl.achieveCriticalPowerLv = double.Parse(temp[40]);
-                DataCtrl.dataCtrl.achieveCriticalProbability = double.Parse(temp[41]);
-                DataCtrl.dataCtrl.achieveSuperAttackLv = double.Parse(temp[42]);
-                DataCtrl.dataCtrl.achieveSuperCriticalPowerLv = double.Parse(temp[43]);
-                DataCtrl.dataCtrl.achieveSuperCriticalProbability = double.Parse(temp[44]);
-                DataCtrl.dataCtrl.achieveMonsterKill = double.Parse(temp[45]);
-                DataCtrl.dataCtrl.achieveGachaSum = double.Parse(temp[46]);
-                DataCtrl.dataCtrl.achieveAdsSum = double.Parse(temp[47]);
-                DataCtrl.dataCtrl.achievePlayTime = double.Parse(temp[48]);
+                DataCtrl.dataCtrl.achieveAttackLv = DataCtrl.ParseSaved(temp[39]);
+                DataCtrl.dataCtrl.achieveCriticalPowerLv = DataCtrl.ParseSaved(temp[40]);
+                DataCtrl.dataCtrl.achieveCriticalProbability = DataCtrl.ParseSaved(temp[41]);
+                DataCtrl.dataCtrl.achieveSuperAttackLv = DataCtrl.ParseSaved(temp[42]);
+                DataCtrl.dataCtrl.achieveSuperCriticalPowerLv = DataCtrl.ParseSaved(temp[43]);
+                DataCtrl.dataCtrl.achieveSuperCriticalProbability = DataCtrl.ParseSaved(temp[44]);
+                DataCtrl.dataCtrl.achieveMonsterKill = DataCtrl.ParseSaved(temp[45]);
+                DataCtrl.dataCtrl.achieveGachaSum = DataCtrl.ParseSaved(temp[46]);
+                DataCtrl.dataCtrl.achieveAdsSum = DataCtrl.ParseSaved(temp[47]);
+                DataCtrl.dataCtrl.achievePlayTime = DataCtrl.ParseSaved(temp[48]);
                 ItemData.itemData.currentSword = int.Parse(temp[49]);
                 ItemData.itemData.currentCostume = int.Parse(temp[50]);
-                ItemData.itemData.swordSumD = Double.Parse(temp[51]);
-                ItemData.itemData.swordSumC = Double.Parse(temp[52]);
+                ItemData.itemData.swordSumD = DataCtrl.ParseSaved(temp[51]);
+                ItemData.itemData.swordSumC = DataCtrl.ParseSaved(temp[52]);
                 ItemData.itemData.swordSumB = int.Parse(temp[53]);
                 ItemData.itemData.swordSumA = int.Parse(temp[54]);
                 ItemData.itemData.swordSumAA = int.Parse(temp[55]);
@@ -236,8 +244,8 @@ public class CloudSaveLoadManager : MonoBehaviour
                 ItemData.itemData.swordSumSS = int.Parse(temp[58]);
                 ItemData.itemData.swordSumSSS = int.Parse(temp[59]);
                 ItemData.itemData.swordSumL = int.Parse(temp[60]);
-                ItemData.itemData.costumeSumD = Double.Parse(temp[61]);
-                ItemData.itemData.costumeSumC = Double.Parse(temp[62]);
+                ItemData.itemData.costumeSumD = DataCtrl.ParseSaved(temp[61]);
+                ItemData.itemData.costumeSumC = DataCtrl.ParseSaved(temp[62]);
                 ItemData.itemData.costumeSumB = int.Parse(temp[63]);
                 ItemData.itemData.costumeSumA = int.Parse(temp[64]);
                 ItemData.itemData.costumeSumAA = int.Parse(temp[65]);
@@ -288,8 +296,10 @@ public class CloudSaveLoadManager : MonoBehaviour
                 ItemData.itemData.costumeLvL = int.Parse(temp[110]);
                 OptionManager.optionManager.cuponApply02 = int.Parse(temp[111]);
             }
+            loadTime = DateTime.Now; //불러오기가 끝나면 loadTime의 값을 지금 시간값으로 변경 시켜준다
+            DataCtrl.dataCtrl.loadTimeSave = loadTime.ToString("o"); //변한 loadTime값을 string으로 변경하여 data.loadTimeSave에 저장
+            Invoke("LoadMessage", 1f);
         });
-        Invoke("LoadMessage", 1f);
     }
 
     private void LoadMessage()
@@ -307,6 +317,8 @@ public class CloudSaveLoadManager : MonoBehaviour
 
     private void DataToString()
     {
+        CultureInfo deviceCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; //숫자는 기기 언어와 무관한 형식으로 저장
         dataCtrl = DataCtrl.dataCtrl.ID + "/" + DataCtrl.dataCtrl.ID01 + "/" + DataCtrl.dataCtrl.ID02 + "/" + DataCtrl.dataCtrl.ID03 + "/" +
             DataCtrl.dataCtrl.version117 + "/" + OptionManager.optionManager.cuponApply01 + "/" +
         DataCtrl.dataCtrl.autoTouchItem + "/" + DataCtrl.dataCtrl.attack5BuffItem + "/" + DataCtrl.dataCtrl.gold5BuffItem + "/" +
@@ -327,6 +339,7 @@ public class CloudSaveLoadManager : MonoBehaviour
             ItemData.itemData.swordLvD + "/" + ItemData.itemData.swordLvC + "/" + ItemData.itemData.swordLvB + "/" + ItemData.itemData.swordLvA + "/" + ItemData.itemData.swordLvAA + "/" + ItemData.itemData.swordLvAAA + "/" + ItemData.itemData.swordLvS + "/" + ItemData.itemData.swordLvSS + "/" + ItemData.itemData.swordLvSSS + "/" + ItemData.itemData.swordLvL + "/" +
             ItemData.itemData.costumeLvD + "/" + ItemData.itemData.costumeLvC + "/" + ItemData.itemData.costumeLvB + "/" + ItemData.itemData.costumeLvA + "/" + ItemData.itemData.costumeLvAA + "/" + ItemData.itemData.costumeLvAAA + "/" + ItemData.itemData.costumeLvS + "/" + ItemData.itemData.costumeLvSS + "/" + ItemData.itemData.costumeLvSSS + "/" + ItemData.itemData.costumeLvL + "/" +
             OptionManager.optionManager.cuponApply02;
+        CultureInfo.CurrentCulture = deviceCulture;
     }
 
     private void UpdateLanguageText()

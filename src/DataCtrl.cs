@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 public class DataCtrl : MonoBehaviour {
@@ -19,6 +20,19 @@ public class DataCtrl : MonoBehaviour {
 			IDSetting();
 			ID = 1;
         }
+	}
+
+	// 저장 값은 기기 언어와 무관한 형식으로 쓰고 읽는다. 그 형식이 아닌 예전 값은 기기 언어로 읽는다.
+	public static double ParseSaved(string saved)
+	{
+		double value;
+		return double.TryParse(saved, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : double.Parse(saved);
+	}
+
+	public static DateTime ParseSavedTime(string saved)
+	{
+		DateTime time;
+		return DateTime.TryParseExact(saved, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out time) ? time : Convert.ToDateTime(saved);
 	}
 
 	public int version117
@@ -117,9 +131,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0;
             }
 			string saved = PlayerPrefs.GetString("gold");
-			return double.Parse(saved);
+			return ParseSaved(saved);
         }
-		set { PlayerPrefs.SetString("gold", value.ToString()); }
+		set { PlayerPrefs.SetString("gold", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public int gem
@@ -148,9 +162,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0;
 			}
 			string saved = PlayerPrefs.GetString("playTime");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("playTime", value.ToString()); }
+		set { PlayerPrefs.SetString("playTime", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double monsterKill
@@ -161,9 +175,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0;
 			}
 			string saved = PlayerPrefs.GetString("monsterKill");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("monsterKill", value.ToString()); }
+		set { PlayerPrefs.SetString("monsterKill", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double gachaSum
@@ -174,9 +188,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0;
 			}
 			string saved = PlayerPrefs.GetString("gachaSum");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("gachaSum", value.ToString()); }
+		set { PlayerPrefs.SetString("gachaSum", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double adsSum
@@ -187,9 +201,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0;
 			}
 			string saved = PlayerPrefs.GetString("adsSum");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("adsSum", value.ToString()); }
+		set { PlayerPrefs.SetString("adsSum", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public float goldSwordTouchCount
@@ -243,9 +257,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
             }
 			string saved = PlayerPrefs.GetString("attack");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("attack", value.ToString()); }
+		set { PlayerPrefs.SetString("attack", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double attackLv
 	{
@@ -255,9 +269,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("attackLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("attackLv", value.ToString()); }
+		set { PlayerPrefs.SetString("attackLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double attackPow
 	{
@@ -267,9 +281,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("attackPow");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("attackPow", value.ToString()); }
+		set { PlayerPrefs.SetString("attackPow", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double attackUpgradeCost
 	{
@@ -279,9 +293,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("attackUpgradeCost");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("attackUpgradeCost", value.ToString()); }
+		set { PlayerPrefs.SetString("attackUpgradeCost", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double attackUpgradeCostPow
 	{
@@ -291,9 +305,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("attackUpgradeCostPow");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("attackUpgradeCostPow", value.ToString()); }
+		set { PlayerPrefs.SetString("attackUpgradeCostPow", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double criticalPower
@@ -304,9 +318,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1.5;
 			}
 			string saved = PlayerPrefs.GetString("criticalPower");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalPower", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalPower", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double criticalPowerPow
@@ -317,9 +331,9 @@ public class DataCtrl : MonoBehaviour {
 				return 0.01f;
 			}
 			string saved = PlayerPrefs.GetString("criticalPowerPow");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalPowerPow", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalPowerPow", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double criticalPowerLv
@@ -330,9 +344,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("criticalPowerLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalPowerLv", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalPowerLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double criticalPowerUpgradeCost
 	{
@@ -342,9 +356,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("criticalPowerUpgradeCost");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalPowerUpgradeCost", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalPowerUpgradeCost", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double criticalPowerUpgradeCostPow
@@ -355,9 +369,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("criticalPowerUpgradeCostPow");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalPowerUpgradeCostPow", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalPowerUpgradeCostPow", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double criticalProbability
 	{
@@ -367,9 +381,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("criticalProbability");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalProbability", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalProbability", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double criticalProbabilityLv
 	{
@@ -379,9 +393,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("criticalProbabilityLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalProbabilityLv", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalProbabilityLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double criticalProbabilityUpgradeCost
 	{
@@ -391,9 +405,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("criticalProbabilityUpgradeCost");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalProbabilityUpgradeCost", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalProbabilityUpgradeCost", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double criticalProbabilityUpgradeCostPow
@@ -404,9 +418,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("criticalProbabilityUpgradeCostPow");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("criticalProbabilityUpgradeCostPow", value.ToString()); }
+		set { PlayerPrefs.SetString("criticalProbabilityUpgradeCostPow", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double superAttack
@@ -417,9 +431,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("superAttack");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superAttack", value.ToString()); }
+		set { PlayerPrefs.SetString("superAttack", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double superAttackLv
 	{
@@ -429,9 +443,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("superAttackLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superAttackLv", value.ToString()); }
+		set { PlayerPrefs.SetString("superAttackLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double superCriticalPower
@@ -442,9 +456,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1.5;
 			}
 			string saved = PlayerPrefs.GetString("superCriticalPower");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superCriticalPower", value.ToString()); }
+		set { PlayerPrefs.SetString("superCriticalPower", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double superCriticalPowerLv
@@ -455,9 +469,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("superCriticalPowerLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superCriticalPowerLv", value.ToString()); }
+		set { PlayerPrefs.SetString("superCriticalPowerLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double superCriticalProbability
 	{
@@ -467,9 +481,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("superCriticalProbability");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superCriticalProbability", value.ToString()); }
+		set { PlayerPrefs.SetString("superCriticalProbability", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double superCriticalProbabilityLv
 	{
@@ -479,9 +493,9 @@ public class DataCtrl : MonoBehaviour {
 				return 1;
 			}
 			string saved = PlayerPrefs.GetString("superCriticalProbabilityLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("superCriticalProbabilityLv", value.ToString()); }
+		set { PlayerPrefs.SetString("superCriticalProbabilityLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public int stageLv
@@ -514,9 +528,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveAttackLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveAttackLv", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveAttackLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveCriticalPowerLv
 	{
@@ -526,9 +540,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveCriticalPowerLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveCriticalPowerLv", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveCriticalPowerLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveCriticalProbability
 	{
@@ -538,9 +552,9 @@ public class DataCtrl : MonoBehaviour {
 				return 20;
 			}
 			string saved = PlayerPrefs.GetString("achieveCriticalProbability");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveCriticalProbability", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveCriticalProbability", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveSuperAttackLv
 	{
@@ -550,9 +564,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveSuperAttackLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveSuperAttackLv", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveSuperAttackLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveSuperCriticalPowerLv
 	{
@@ -562,9 +576,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveSuperCriticalPowerLv");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveSuperCriticalPowerLv", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveSuperCriticalPowerLv", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveSuperCriticalProbability
 	{
@@ -574,9 +588,9 @@ public class DataCtrl : MonoBehaviour {
 				return 20;
 			}
 			string saved = PlayerPrefs.GetString("achieveSuperCriticalProbability");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveSuperCriticalProbability", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveSuperCriticalProbability", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double achieveMonsterKill
@@ -587,9 +601,9 @@ public class DataCtrl : MonoBehaviour {
 				return 100;
 			}
 			string saved = PlayerPrefs.GetString("achieveMonsterKill");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveMonsterKill", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveMonsterKill", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public double achieveGachaSum
@@ -600,9 +614,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveGachaSum");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveGachaSum", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveGachaSum", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achieveAdsSum
 	{
@@ -612,9 +626,9 @@ public class DataCtrl : MonoBehaviour {
 				return 10;
 			}
 			string saved = PlayerPrefs.GetString("achieveAdsSum");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achieveAdsSum", value.ToString()); }
+		set { PlayerPrefs.SetString("achieveAdsSum", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 	public double achievePlayTime
 	{
@@ -624,9 +638,9 @@ public class DataCtrl : MonoBehaviour {
 				return 600;
 			}
 			string saved = PlayerPrefs.GetString("achievePlayTime");
-			return double.Parse(saved);
+			return ParseSaved(saved);
 		}
-		set { PlayerPrefs.SetString("achievePlayTime", value.ToString()); }
+		set { PlayerPrefs.SetString("achievePlayTime", value.ToString(CultureInfo.InvariantCulture)); }
 	}
 
 	public string loadTimeSave

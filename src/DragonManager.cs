@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class DragonManager : MonoBehaviour
@@ -39,12 +40,12 @@ public class DragonManager : MonoBehaviour
 
             string stateValue = PlayerPrefs.GetString("dragonHighDamage");
 
-            return double.Parse(stateValue);
+            return DataCtrl.ParseSaved(stateValue);
         }
 
         set
         {
-            PlayerPrefs.SetString("dragonHighDamage", value.ToString());
+            PlayerPrefs.SetString("dragonHighDamage", value.ToString(CultureInfo.InvariantCulture));
         }
 
 

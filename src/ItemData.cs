@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class ItemData : MonoBehaviour
@@ -216,8 +217,8 @@ public class ItemData : MonoBehaviour
     public int currentSword { get { return PlayerPrefs.GetInt("currentSword"); } set { PlayerPrefs.SetInt("currentSword", value); } }
     public int currentCostume { get { return PlayerPrefs.GetInt("currentCostume"); } set { PlayerPrefs.SetInt("currentCostume", value); } }
 
-    public double swordSumD { get { if (PlayerPrefs.HasKey("swordSumD")) { string curSword = PlayerPrefs.GetString("swordSumD"); return double.Parse(curSword); } else { return 0; } } set { PlayerPrefs.SetString("swordSumD", value.ToString()); } }
-    public double swordSumC { get { if (PlayerPrefs.HasKey("swordSumC")) { string curSword = PlayerPrefs.GetString("swordSumC"); return double.Parse(curSword); } else { return 0; } } set { PlayerPrefs.SetString("swordSumC", value.ToString()); } }
+    public double swordSumD { get { if (PlayerPrefs.HasKey("swordSumD")) { string curSword = PlayerPrefs.GetString("swordSumD"); return DataCtrl.ParseSaved(curSword); } else { return 0; } } set { PlayerPrefs.SetString("swordSumD", value.ToString(CultureInfo.InvariantCulture)); } }
+    public double swordSumC { get { if (PlayerPrefs.HasKey("swordSumC")) { string curSword = PlayerPrefs.GetString("swordSumC"); return DataCtrl.ParseSaved(curSword); } else { return 0; } } set { PlayerPrefs.SetString("swordSumC", value.ToString(CultureInfo.InvariantCulture)); } }
     public int swordSumB { get { return PlayerPrefs.GetInt("swordSumB"); } set { PlayerPrefs.SetInt("swordSumB", value); } }
     public int swordSumA { get { return PlayerPrefs.GetInt("swordSumA"); } set { PlayerPrefs.SetInt("swordSumA", value); } }
     public int swordSumAA { get { return PlayerPrefs.GetInt("swordSumAA"); } set { PlayerPrefs.SetInt("swordSumAA", value); } }
@@ -227,8 +228,8 @@ public class ItemData : MonoBehaviour
     public int swordSumSSS { get { return PlayerPrefs.GetInt("swordSumSSS"); } set { PlayerPrefs.SetInt("swordSumSSS", value); } }
     public int swordSumL { get { return PlayerPrefs.GetInt("swordSumL"); } set { PlayerPrefs.SetInt("swordSumL", value); } }
 
-    public double costumeSumD { get { if (PlayerPrefs.HasKey("costumeSumD")) { string curCostume = PlayerPrefs.GetString("costumeSumD"); return double.Parse(curCostume); } else { return 0; } } set { PlayerPrefs.SetString("costumeSumD", value.ToString()); } }
-    public double costumeSumC { get { if (PlayerPrefs.HasKey("costumeSumC")) { string curCostume = PlayerPrefs.GetString("costumeSumC"); return double.Parse(curCostume); } else { return 0; } } set { PlayerPrefs.SetString("costumeSumC", value.ToString()); } }
+    public double costumeSumD { get { if (PlayerPrefs.HasKey("costumeSumD")) { string curCostume = PlayerPrefs.GetString("costumeSumD"); return DataCtrl.ParseSaved(curCostume); } else { return 0; } } set { PlayerPrefs.SetString("costumeSumD", value.ToString(CultureInfo.InvariantCulture)); } }
+    public double costumeSumC { get { if (PlayerPrefs.HasKey("costumeSumC")) { string curCostume = PlayerPrefs.GetString("costumeSumC"); return DataCtrl.ParseSaved(curCostume); } else { return 0; } } set { PlayerPrefs.SetString("costumeSumC", value.ToString(CultureInfo.InvariantCulture)); } }
     public int costumeSumB { get { return PlayerPrefs.GetInt("costumeSumB"); } set { PlayerPrefs.SetInt("costumeSumB", value); } }
     public int costumeSumA { get { return PlayerPrefs.GetInt("costumeSumA"); } set { PlayerPrefs.SetInt("costumeSumA", value); } }
     public int costumeSumAA { get { return PlayerPrefs.GetInt("costumeSumAA"); } set { PlayerPrefs.SetInt("costumeSumAA", value); } }

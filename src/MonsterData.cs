@@ -1,4 +1,3 @@
-using System.Numerics;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;

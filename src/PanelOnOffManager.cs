@@ -407,6 +407,7 @@ public class PanelOnOffManager : MonoBehaviour
     {
         IsSwordGet();
         IsCostumeGet();
+        CallIconForItem.SetActive(false);
 
         // 아이템 칸에서 장착할 수 있는 장비가 state에 존재할 경우
         // 장착하지 않은 상태에서 강화단계가 더 높은 장비가 state에 존재하는 경우

@@ -442,7 +442,7 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 1000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 1000000000000d)) + "조 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "만 골드";
                 }
                 else
@@ -455,8 +455,8 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 10000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 10000000000000000d)) + "경 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "만 골드";
                 }
                 else
@@ -469,9 +469,9 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 100000000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 100000000000000000000d)) + "해 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "만 골드";
                 }
                 else
@@ -484,10 +484,10 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 1000000000000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 1000000000000000000000000d)) + "자 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000000000000000d) / 100000000000000000000d) + "해 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000000000000000d) / 100000000000000000000d)) + "해 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "만 골드";
                 }
                 else
@@ -517,7 +517,7 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 1000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 1000000000000d)) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -530,8 +530,8 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 10000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 10000000000000000d)) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -544,9 +544,9 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 100000000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 100000000000000000000d)) + "해 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -559,10 +559,10 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 1000000000000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 1000000000000000000000000d)) + "자 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000000000000000d) / 100000000000000000000d) + "해 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000000000000000d) / 100000000000000000000d)) + "해 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -592,7 +592,7 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 1000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 1000000000000d)) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -605,8 +605,8 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 10000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 10000000000000000d)) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -619,9 +619,9 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 100000000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 100000000000000000000d)) + "해 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -634,10 +634,10 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 1000000000000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 1000000000000000000000000d)) + "자 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000000000000000d) / 100000000000000000000d) + "해 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d) + "경 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "조 "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "억 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000000000000000d) / 100000000000000000000d)) + "해 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d)) + "경 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "조 "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "억 "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "만 골드";
                 }
                 else
@@ -669,7 +669,7 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 1000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 1000000000000d)) + "T "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "0K G";
                 }
                 else
@@ -682,8 +682,8 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 10000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 10000000000000000d)) + "0P "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "0K G";
                 }
                 else
@@ -696,9 +696,9 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 100000000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 100000000000000000000d)) + "00E "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "0K G";
                 }
                 else
@@ -711,10 +711,10 @@ public class ShopManager : MonoBehaviour {
                 if (gemToGoldReward % 1000000000000000000000000d > 0)
                 {
                     GemToGold10Text.text = string.Format("{0:#,###0}", (int)(gemToGoldReward / 1000000000000000000000000d)) + "Y "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000000000000000d) / 100000000000000000000d) + "00E "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", (gemToGoldReward % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000000000000000d) / 100000000000000000000d)) + "00E "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)((gemToGoldReward % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", (gemToGoldReward % 100000000f) / 10000d) + "0K G";
                 }
                 else
@@ -744,7 +744,7 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 1000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 1000000000000d)) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -757,8 +757,8 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 10000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 10000000000000000d)) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -771,9 +771,9 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 100000000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 100000000000000000000d)) + "00E "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -786,10 +786,10 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 15) % 1000000000000000000000000d > 0)
                 {
                     GemToGold100Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 15) / 1000000000000000000000000d)) + "Y "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000000000000000d) / 100000000000000000000d) + "00E "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000000000000000d) / 100000000000000000000d)) + "00E "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 15) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 15) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -819,7 +819,7 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 1000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 1000000000000d)) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -832,8 +832,8 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 10000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 10000000000000000d)) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -846,9 +846,9 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 100000000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 100000000000000000000d)) + "00E "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "0K G";
                 }
                 else
@@ -861,10 +861,10 @@ public class ShopManager : MonoBehaviour {
                 if ((gemToGoldReward * 200) % 1000000000000000000000000d > 0)
                 {
                     GemToGold500Text.text = string.Format("{0:#,###0}", (int)((gemToGoldReward * 200) / 1000000000000000000000000d)) + "Y "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000000000000000d) / 100000000000000000000d) + "00E "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d) + "0P "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d) + "T "
-                        + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 1000000000000d) / 100000000d) + "00M "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000000000000000d) / 100000000000000000000d)) + "00E "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 100000000000000000000d) / 10000000000000000d)) + "0P "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 10000000000000000d) / 1000000000000d)) + "T "
+                        + string.Format("{0:#,###0}", (int)(((gemToGoldReward * 200) % 1000000000000d) / 100000000d)) + "00M "
                         + string.Format("{0:#,###0}", ((gemToGoldReward * 200) % 100000000d) / 10000d) + "0K G";
                 }
                 else

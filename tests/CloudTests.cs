@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -36,15 +37,20 @@ namespace Tests
         public void TheLoadPanelPreviewsTheSavedGame()
         {
             var play = new Play();
+            var lines = play.Run("CloudSaveLoadManager.CloudLoadPanelOpen", "wait 0.1");
+            Assert.Contains("+CloudSaveLoadManager.CloudLoadPanel", lines);
+            Assert.Equal("LOAD", Play.Text(lines, "CloudSaveLoadManager.LoadBtnText"));
+            Assert.Null(Play.Text(lines, "CloudSaveLoadManager.DataInfoText"));
+            play.Run("CloudSaveLoadManager.CloudLoadPanelOff");
+
             Data.gold = 1234567;
             Data.gem = 89;
             Data.stageLv = 3;
             Items.currentSword = 2;
             play.Run("wait 1.5", "CloudSaveLoadManager.CloudSaveBtn");
             Data.gold = 0;
-            var lines = play.Run("CloudSaveLoadManager.CloudLoadPanelOpen");
+            lines = play.Run("CloudSaveLoadManager.CloudLoadPanelOpen");
             Assert.Contains("+CloudSaveLoadManager.CloudLoadPanel", lines);
-            Assert.Equal("LOAD", Play.Text(lines, "CloudSaveLoadManager.LoadBtnText"));
             var preview = Play.Text(lines, "CloudSaveLoadManager.DataInfoText");
             Assert.Contains("Equipped Sword: General Sword(C)", preview);
             Assert.Contains("Gem: 89\\nGold: 1,234,567", preview);
@@ -57,19 +63,34 @@ namespace Tests
         public void ALoadWaits12HoursThenRestoresEveryFieldAndTheBuffs()
         {
             var play = new Play();
-            Data.gold = 999;
+            var noSave = DateTime.Now.AddHours(-13).ToString();
+            Data.loadTimeSave = noSave;
+            var lines = play.Run("CloudSaveLoadManager.CloudLoadBtn", "wait 1.5");
+            Assert.Equal("Loading...", Play.Text(lines, "MessageManager.MessageText"));
+            Assert.Equal(Convert.ToDateTime(noSave), Convert.ToDateTime(Data.loadTimeSave));
+
+            Data.gold = 999.5;
             Data.gem = 77;
             Data.stageLv = 9;
             Data.gold5BuffItem = 1;
             Items.swordSumB = 4;
-            play.Run("wait 1.5", "CloudSaveLoadManager.CloudSaveBtn");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                play.Run("wait 1.5", "CloudSaveLoadManager.CloudSaveBtn");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             var saved = File.ReadAllText(SavePath(play));
 
             UnityEngine.PlayerPrefs.DeleteAll();
             Data.LanguageSetting = 2;
             Assert.Equal(0, Data.gold);
             Data.loadTimeSave = DateTime.Now.AddHours(-11.5).ToString();
-            var lines = play.Run("CloudSaveLoadManager.CloudLoadBtn");
+            lines = play.Run("CloudSaveLoadManager.CloudLoadBtn");
             Assert.Equal("Available after 30minutes.", Play.Text(lines, "MessageManager.MessageText"));
             Data.loadTimeSave = DateTime.Now.AddHours(-2).ToString();
             lines = play.Run("CloudSaveLoadManager.CloudLoadBtn");
@@ -79,7 +100,7 @@ namespace Tests
             Data.loadTimeSave = DateTime.Now.AddHours(-12).AddSeconds(-1).ToString();
             lines = play.Run("CloudSaveLoadManager.CloudLoadBtn");
             Assert.Equal("Loading...", Play.Text(lines, "MessageManager.MessageText"));
-            Assert.Equal((999.0, 77, 9, 4), (Data.gold, Data.gem, Data.stageLv, Items.swordSumB));
+            Assert.Equal((999.5, 77, 9, 4), (Data.gold, Data.gem, Data.stageLv, Items.swordSumB));
             Assert.True((DateTime.Now - Convert.ToDateTime(Data.loadTimeSave)).TotalSeconds < 5);
             Data.adsGoldBuff = 1;
             lines = play.Run("wait 1");
@@ -114,15 +135,24 @@ namespace Tests
         public void ProgressAndPlayTimeSurviveARestart()
         {
             var play = new Play();
-            Data.gold = 5000;
+            Data.gold = 5000.5;
             Data.stageLv = 4;
             Items.swordSumC = 2;
-            play.Run("UpgradeManager.PurchaseAttackUpgrade", "DeongeonManager.SelectMonster04", "wait 3");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                play.Run("UpgradeManager.PurchaseAttackUpgrade", "DeongeonManager.SelectMonster04", "wait 3");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             var time = Data.playTime;
             Assert.InRange(time, 3, 4);
 
             play = play.Restart();
-            Assert.Equal((4900.0, 2.0, 4, 4, 2), (Data.gold, Data.attackLv, Data.stageLv, Data.currentStage, Items.swordSumC));
+            Assert.Equal((4900.5, 2.0, 4, 4, 2), (Data.gold, Data.attackLv, Data.stageLv, Data.currentStage, Items.swordSumC));
             Assert.Equal(time, Data.playTime);
             play.Run("wait 2");
             Assert.Equal(time + 2, Data.playTime);

@@ -40,6 +40,11 @@ namespace Tests
             lines = play.Run("ShopManager.GemToGold10");
             Assert.Equal("Not enough gems", Play.Text(lines, "MessageManager.MessageText"));
             Assert.Equal(28000 * 216, Data.gold);
+
+            Data.stageLv = 11;
+            Data.LanguageSetting = 1;
+            lines = play.Run("wait 0.1");
+            Assert.Equal("1조 3,934억 5,920만 골드", Play.Text(lines, "ShopManager.GemToGold500Text"));
         }
 
         [Fact]
