@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -74,16 +73,7 @@ namespace Tests
             Data.stageLv = 9;
             Data.gold5BuffItem = 1;
             Items.swordSumB = 4;
-            var culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            try
-            {
-                play.Run("wait 1.5", "CloudSaveLoadManager.CloudSaveBtn");
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            play.RunUnder("de-DE", "wait 1.5", "CloudSaveLoadManager.CloudSaveBtn");
             var saved = File.ReadAllText(SavePath(play));
 
             UnityEngine.PlayerPrefs.DeleteAll();
@@ -138,16 +128,7 @@ namespace Tests
             Data.gold = 5000.5;
             Data.stageLv = 4;
             Items.swordSumC = 2;
-            var culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            try
-            {
-                play.Run("UpgradeManager.PurchaseAttackUpgrade", "DeongeonManager.SelectMonster04", "wait 3");
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            play.RunUnder("de-DE", "UpgradeManager.PurchaseAttackUpgrade", "DeongeonManager.SelectMonster04", "wait 3");
             var time = Data.playTime;
             Assert.InRange(time, 3, 4);
 

@@ -1,6 +1,7 @@
 // Runs the game through the host the way a player does: a fresh engine and data folder per test.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,21 @@ namespace Tests
             }
             Assert.DoesNotContain(Output, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\w*Exception: "));
             return Output.Skip(start).ToList();
+        }
+
+        /// <summary>Runs the commands on a device set to that culture (numbers, dates), then sets it back.</summary>
+        public List<string> RunUnder(string culture, params string[] commands)
+        {
+            var device = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                return Run(commands);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = device;
+            }
         }
 
         /// <summary>The last value the host printed for a text, in the lines given.</summary>
