@@ -5,7 +5,6 @@ public partial class ItemManager : MonoBehaviour {
 
     void UpdateCostumeItemImage()
     {
-        #region 季節ミックスのやつ
         if (ItemData.itemData.costumeSumD == 0 && ItemData.itemData.costumeCheckD == 0)
         {
             CostumeItemImage[1].GetComponent<Image>().color = Color.black;
@@ -42,9 +41,7 @@ public partial class ItemManager : MonoBehaviour {
             CostumeItemImage[4].GetComponent<Image>().color = Color.white;
 
         }
-        #endregion
 
-        #region 全一
         if (ItemData.itemData.costumeSumAA == 0 && ItemData.itemData.costumeCheckAA == 0)
         {
             CostumeItemImage[5].GetComponent<Image>().color = Color.black;
@@ -63,9 +60,7 @@ public partial class ItemManager : MonoBehaviour {
             CostumeItemImage[6].GetComponent<Image>().color = Color.white;
         }
 
-        #endregion
 
-        #region 全十
         if (ItemData.itemData.costumeSumS == 0 && ItemData.itemData.costumeCheckS == 0)
         {
             CostumeItemImage[7].GetComponent<Image>().color = Color.black;
@@ -93,9 +88,7 @@ public partial class ItemManager : MonoBehaviour {
             CostumeItemImage[9].GetComponent<Image>().color = Color.white;
         }
 
-        #endregion
 
-        #region セット
         if (ItemData.itemData.costumeSumL == 0 && ItemData.itemData.costumeCheckL == 0)
         {
             CostumeItemImage[10].GetComponent<Image>().color = Color.black;
@@ -105,7 +98,6 @@ public partial class ItemManager : MonoBehaviour {
             CostumeItemImage[10].GetComponent<Image>().color = Color.white;
         }
 
-        #endregion
 
     }
 
