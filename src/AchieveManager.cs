@@ -254,7 +254,7 @@ public class AchieveManager : MonoBehaviour
 	    }
 	}
     }
-    void UpdateUpdateAchieveSlider(){
+    void UpdateAchieveSlider(){
         AchieveSlider[0].maxValue = (float)(DataCtrl.dataCtrl.achieveAttackLv / (DataCtrl.dataCtrl.achieveAttackLv / (double)10));
         if(DataCtrl.dataCtrl.attackLv < DataCtrl.dataCtrl.achieveAttackLv){
             AchieveSlider[0].value = (float)(DataCtrl.dataCtrl.attackLv % (double)10);
@@ -545,7 +545,7 @@ public class AchieveManager : MonoBehaviour
     }
     void Update(){
         if(PanelOnOffManager.panelOnOffManager.AchievePanel.activeSelf){
-            UpdateUpdateAchieveSlider();
+            UpdateAchieveSlider();
             UpdateAchieveLockImage();
 	    UpdateGetAchieveReward();
 	    UpdateLanguageText();

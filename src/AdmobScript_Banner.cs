@@ -101,7 +101,7 @@ public class AdmobScript_Banner : MonoBehaviour
     
     //광고 닫힐 경우 광고를 다시 로드
 
-    public void HandleAdClosed(object seder, System.EventArgs e)
+    public void HandleAdClosed(object sender, System.EventArgs e)
     {
         _interstitial_ad.Destroy();
         RequestInterstitialAd();

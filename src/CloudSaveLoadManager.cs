@@ -7,15 +7,15 @@ public class CloudSaveLoadManager : MonoBehaviour
 {
     public static CloudSaveLoadManager cloudSaveLoadManager;
 
-    private String dataCtrl;
-    private String itemData;
+    private String dataCtrlSave;
+    private String itemDataSave;
 
     public GameObject CloudLoadPanel;
     public Text DataInfoText;
 
     //로드 판넬에 표시될 데이터
     private double goldTemp;
-    private double attacLvTemp;
+    private double attackLvTemp;
     private double criticalPowerLvTemp;
     private double criticalProbabilityLvTemp;
     private int gemTemp;
@@ -77,7 +77,7 @@ public class CloudSaveLoadManager : MonoBehaviour
     public void AutoSave()
     {
         DataToString();
-        String SaveTemp = dataCtrl + "/" + itemData;
+        String SaveTemp = dataCtrlSave + "/" + itemDataSave;
         PlayCloudDataManager.Instance.SaveToCloud(SaveTemp);
     }
 
@@ -88,7 +88,7 @@ public class CloudSaveLoadManager : MonoBehaviour
             MessageManager.messageManager.messageKind = 36;
             MessageManager.messageManager.MessageOn();
             DataToString();
-            String SaveTemp = dataCtrl + "/" + itemData;
+            String SaveTemp = dataCtrlSave + "/" + itemDataSave;
             PlayCloudDataManager.Instance.SaveToCloud(SaveTemp);
             Invoke("SaveMessage", 1f);
         }
@@ -127,7 +127,7 @@ public class CloudSaveLoadManager : MonoBehaviour
                 currentCostumeTemp = int.Parse(temp[50]);
                 gemTemp = int.Parse(temp[12]);
                 goldTemp = DataCtrl.ParseSaved(temp[11]);
-                attacLvTemp = DataCtrl.ParseSaved(temp[18]);
+                attackLvTemp = DataCtrl.ParseSaved(temp[18]);
                 criticalPowerLvTemp = DataCtrl.ParseSaved(temp[24]);
                 criticalProbabilityLvTemp = DataCtrl.ParseSaved(temp[28]);
                 stageLvTemp = int.Parse(temp[37]);
@@ -148,7 +148,7 @@ public class CloudSaveLoadManager : MonoBehaviour
                 + "장착의상: " + ItemData.itemData.costumeName[currentCostumeTemp] + "(" + ItemData.itemData.costumeGrade[currentCostumeTemp] + ")\n"
                 + "보석: " + String.Format("{0:#,###0}", gemTemp) + "\n"
                 + "골드: " + String.Format("{0:#,###0}", goldTemp) + "\n"
-                + "공격력 Lv." + String.Format("{0:#,###0}", attacLvTemp) + "\n"
+                + "공격력 Lv." + String.Format("{0:#,###0}", attackLvTemp) + "\n"
                 + "치명타 Lv." + String.Format("{0:#,###0}", criticalPowerLvTemp) + "\n"
                 + "치명타확률 Lv." + String.Format("{0:#,###0}", criticalProbabilityLvTemp) + "\n"
                 + "사냥한 최강 몬스터 : " + DeongeonManager.deongeonManager.monsterName[stageLvTemp - 1];
@@ -160,7 +160,7 @@ public class CloudSaveLoadManager : MonoBehaviour
                 + "Wearing Costume: " + ItemData.itemData.costumeName[currentCostumeTemp] + "(" + ItemData.itemData.costumeGrade[currentCostumeTemp] + ")\n"
                 + "Gem: " + String.Format("{0:#,###0}", gemTemp) + "\n"
                 + "Gold: " + String.Format("{0:#,###0}", goldTemp) + "\n"
-                + "Attack Lv." + String.Format("{0:#,###0}", attacLvTemp) + "\n"
+                + "Attack Lv." + String.Format("{0:#,###0}", attackLvTemp) + "\n"
                 + "Critical Lv." + String.Format("{0:#,###0}", criticalPowerLvTemp) + "\n"
                 + "Critical Probability Lv." + String.Format("{0:#,###0}", criticalProbabilityLvTemp) + "\n"
                 + "Strongest Monster : " + DeongeonManager.deongeonManager.monsterName[stageLvTemp - 1];
@@ -319,7 +319,7 @@ public class CloudSaveLoadManager : MonoBehaviour
     {
         CultureInfo deviceCulture = CultureInfo.CurrentCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; //숫자는 기기 언어와 무관한 형식으로 저장
-        dataCtrl = DataCtrl.dataCtrl.ID + "/" + DataCtrl.dataCtrl.ID01 + "/" + DataCtrl.dataCtrl.ID02 + "/" + DataCtrl.dataCtrl.ID03 + "/" +
+        dataCtrlSave = DataCtrl.dataCtrl.ID + "/" + DataCtrl.dataCtrl.ID01 + "/" + DataCtrl.dataCtrl.ID02 + "/" + DataCtrl.dataCtrl.ID03 + "/" +
             DataCtrl.dataCtrl.version117 + "/" + OptionManager.optionManager.cuponApply01 + "/" +
         DataCtrl.dataCtrl.autoTouchItem + "/" + DataCtrl.dataCtrl.attack5BuffItem + "/" + DataCtrl.dataCtrl.gold5BuffItem + "/" +
         DataCtrl.dataCtrl.RemoveAdsItem + "/" + DataCtrl.dataCtrl.AllInOneItem + "/" + DataCtrl.dataCtrl.gold + "/" + DataCtrl.dataCtrl.gem + "/" +
@@ -331,7 +331,7 @@ public class CloudSaveLoadManager : MonoBehaviour
         DataCtrl.dataCtrl.stageLv + "/" + DataCtrl.dataCtrl.currentStage + "/" +
         DataCtrl.dataCtrl.achieveAttackLv + "/" + DataCtrl.dataCtrl.achieveCriticalPowerLv + "/" + DataCtrl.dataCtrl.achieveCriticalProbability + "/" + DataCtrl.dataCtrl.achieveSuperAttackLv + "/" + DataCtrl.dataCtrl.achieveSuperCriticalPowerLv + "/" + DataCtrl.dataCtrl.achieveSuperCriticalProbability + "/" +
         DataCtrl.dataCtrl.achieveMonsterKill + "/" + DataCtrl.dataCtrl.achieveGachaSum + "/" + DataCtrl.dataCtrl.achieveAdsSum + "/" + DataCtrl.dataCtrl.achievePlayTime;
-        itemData = ItemData.itemData.currentSword + "/" + ItemData.itemData.currentCostume + "/" +
+        itemDataSave = ItemData.itemData.currentSword + "/" + ItemData.itemData.currentCostume + "/" +
             ItemData.itemData.swordSumD + "/" + ItemData.itemData.swordSumC + "/" + ItemData.itemData.swordSumB + "/" + ItemData.itemData.swordSumA + "/" + ItemData.itemData.swordSumAA + "/" + ItemData.itemData.swordSumAAA + "/" + ItemData.itemData.swordSumS + "/" + ItemData.itemData.swordSumSS + "/" + ItemData.itemData.swordSumSSS + "/" + ItemData.itemData.swordSumL + "/" +
             ItemData.itemData.costumeSumD + "/" + ItemData.itemData.costumeSumC + "/" + ItemData.itemData.costumeSumB + "/" + ItemData.itemData.costumeSumA + "/" + ItemData.itemData.costumeSumAA + "/" + ItemData.itemData.costumeSumAAA + "/" + ItemData.itemData.costumeSumS + "/" + ItemData.itemData.costumeSumSS + "/" + ItemData.itemData.costumeSumSSS + "/" + ItemData.itemData.costumeSumL + "/" +
             ItemData.itemData.swordCheckD + "/" + ItemData.itemData.swordCheckC + "/" + ItemData.itemData.swordCheckB + "/" + ItemData.itemData.swordCheckA + "/" + ItemData.itemData.swordCheckAA + "/" + ItemData.itemData.swordCheckAAA + "/" + ItemData.itemData.swordCheckS + "/" + ItemData.itemData.swordCheckSS + "/" + ItemData.itemData.swordCheckSSS + "/" + ItemData.itemData.swordCheckL + "/" +

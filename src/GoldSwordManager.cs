@@ -101,7 +101,7 @@ public class GoldSwordManager : MonoBehaviour
                     isGoldsword = 1;
                     AudioManager.audioManager.AudioMainPause();
                     AudioManager.audioManager.GoldSwordBGMPlay();
-                    StartCoroutine("GoldSowrdTimeAttack");
+                    StartCoroutine("GoldSwordTimeAttack");
                     AudioManager.audioManager.GachaRareEffectPlay();
                 }
                 else
@@ -118,17 +118,17 @@ public class GoldSwordManager : MonoBehaviour
         }
     }
 
-    IEnumerator GoldSowrdTimeAttack()
+    IEnumerator GoldSwordTimeAttack()
     {
         if (DataCtrl.dataCtrl.goldSwordTouchCount > 0)
         {
             DataCtrl.dataCtrl.goldSwordTouchCount -= goldSwordTouchMax * 0.01f;
             yield return new WaitForSeconds(0.1f);
-            StartCoroutine("GoldSowrdTimeAttack");
+            StartCoroutine("GoldSwordTimeAttack");
         }
         else
         {
-            StopCoroutine("GoldSowrdTimeAttack");
+            StopCoroutine("GoldSwordTimeAttack");
             DataCtrl.dataCtrl.goldSwordTouchCount = 0;
             isGoldsword = 0;
             AudioManager.audioManager.AudioMainUnPause();

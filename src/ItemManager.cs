@@ -528,7 +528,7 @@ public partial class ItemManager : MonoBehaviour
         }
     }
 
-    void UpdatItmePanelNameInfoText()
+    void UpdateItemPanelNameInfoText()
     {
         for (int i = 0; i < 11; i++)
         {

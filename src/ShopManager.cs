@@ -415,7 +415,7 @@ public class ShopManager : MonoBehaviour {
 
 
     //보석으로 골드 구입
-    void UpdateGemToGoldTextUpdate()
+    void UpdateGemToGoldText()
     {
         gemToGoldReward = MonsterData.monsterData.bossReward[DataCtrl.dataCtrl.stageLv - 1] * 20;
 
@@ -1156,7 +1156,7 @@ public class ShopManager : MonoBehaviour {
         {
             UpdateShopPanel();
 
-            UpdateGemToGoldTextUpdate();
+            UpdateGemToGoldText();
 
             UpdateOneTimeItemsBtnText();
             UpdateGemToGoldBtnTextColor();

@@ -302,7 +302,7 @@ public class UIManager : MonoBehaviour
     /// numbers lose precision in the bar, while the text keeps the exact value. The "#,###0" format
     /// adds group separators and prints 0 for zero, so 12345 of 20000 reads "12,345/20,000".
     /// </summary>
-    void UpdateEnemyHpSldier()
+    void UpdateEnemyHpSlider()
     {
         if (DataCtrl.dataCtrl.isBoss == 0)
         {
@@ -320,7 +320,7 @@ public class UIManager : MonoBehaviour
     /// the bar always draws full whatever the dragon's health, while the text still shows the real
     /// current and maximum health.
     /// </summary>
-    void UpdateBossHpSldier()
+    void UpdateBossHpSlider()
     {
         if (DataCtrl.dataCtrl.isBoss == 1)
         {
@@ -1258,8 +1258,8 @@ public class UIManager : MonoBehaviour
     {
         UpdateGoldGemText();
 
-        UpdateEnemyHpSldier();
-        UpdateBossHpSldier();
+        UpdateEnemyHpSlider();
+        UpdateBossHpSlider();
 
         UpdateStageText();
         UpdateTimeAttackSlider();

@@ -61,12 +61,12 @@ public class UnityAdsManager : MonoBehaviour
     {
         if (Advertisement.IsReady(rewarded_video_id))
         {
-            var options = new ShowOptions { resultCallback = HandleShowAchieveRewardedAdResult };
+            var options = new ShowOptions { resultCallback = HandleShowBossRewardedAdResult };
             Advertisement.Show(rewarded_video_id, options);
         }
     }
 
-    void HandleShowAchieveRewardedAdResult(ShowResult result)
+    void HandleShowBossRewardedAdResult(ShowResult result)
     {
         switch (result)
         {
