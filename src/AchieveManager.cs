@@ -255,85 +255,85 @@ public class AchieveManager : MonoBehaviour
 	}
     }
     void UpdateAchieveSlider(){
-        AchieveSlider[0].maxValue = (float)(DataCtrl.dataCtrl.achieveAttackLv / (DataCtrl.dataCtrl.achieveAttackLv / (double)10));
+        AchieveSlider[0].maxValue = (float)(DataCtrl.dataCtrl.achieveAttackLv / (DataCtrl.dataCtrl.achieveAttackLv / 10));
         if(DataCtrl.dataCtrl.attackLv < DataCtrl.dataCtrl.achieveAttackLv){
-            AchieveSlider[0].value = (float)(DataCtrl.dataCtrl.attackLv % (double)10);
+            AchieveSlider[0].value = (float)(DataCtrl.dataCtrl.attackLv % 10);
         }else{
-            AchieveSlider[0].value = (float)AchieveSlider[0].maxValue;
+            AchieveSlider[0].value = AchieveSlider[0].maxValue;
         }
-        AchieveSlider[1].maxValue = (float)(DataCtrl.dataCtrl.achieveCriticalPowerLv / (DataCtrl.dataCtrl.achieveCriticalPowerLv / (double)10));
+        AchieveSlider[1].maxValue = (float)(DataCtrl.dataCtrl.achieveCriticalPowerLv / (DataCtrl.dataCtrl.achieveCriticalPowerLv / 10));
         if(DataCtrl.dataCtrl.criticalPowerLv < DataCtrl.dataCtrl.achieveCriticalPowerLv){
-            AchieveSlider[1].value = (float)(DataCtrl.dataCtrl.criticalPowerLv % (double)10);
+            AchieveSlider[1].value = (float)(DataCtrl.dataCtrl.criticalPowerLv % 10);
         }else{
-            AchieveSlider[1].value = (float)AchieveSlider[1].maxValue;
+            AchieveSlider[1].value = AchieveSlider[1].maxValue;
         }
-        AchieveSlider[2].maxValue = (float)(DataCtrl.dataCtrl.achieveCriticalProbability / (DataCtrl.dataCtrl.achieveCriticalProbability / (double)10));
+        AchieveSlider[2].maxValue = (float)(DataCtrl.dataCtrl.achieveCriticalProbability / (DataCtrl.dataCtrl.achieveCriticalProbability / 10));
         if(DataCtrl.dataCtrl.criticalProbability < DataCtrl.dataCtrl.achieveCriticalProbability){
-            AchieveSlider[2].value = (float)(DataCtrl.dataCtrl.criticalProbability % (double)10);
+            AchieveSlider[2].value = (float)(DataCtrl.dataCtrl.criticalProbability % 10);
         }else{
-            AchieveSlider[2].value = (float)AchieveSlider[2].maxValue;
+            AchieveSlider[2].value = AchieveSlider[2].maxValue;
         }
-        AchieveSlider[3].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperAttackLv / (DataCtrl.dataCtrl.achieveSuperAttackLv / (double)10));
+        AchieveSlider[3].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperAttackLv / (DataCtrl.dataCtrl.achieveSuperAttackLv / 10));
         if(DataCtrl.dataCtrl.superAttackLv < DataCtrl.dataCtrl.achieveSuperAttackLv){
-            AchieveSlider[3].value = (float)(DataCtrl.dataCtrl.superAttackLv % (double)10);
+            AchieveSlider[3].value = (float)(DataCtrl.dataCtrl.superAttackLv % 10);
         }else{
-            AchieveSlider[3].value = (float)AchieveSlider[0].maxValue;
+            AchieveSlider[3].value = AchieveSlider[0].maxValue;
         }
-        AchieveSlider[4].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperCriticalPowerLv / (DataCtrl.dataCtrl.achieveSuperCriticalPowerLv / (double)10));
+        AchieveSlider[4].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperCriticalPowerLv / (DataCtrl.dataCtrl.achieveSuperCriticalPowerLv / 10));
         if(DataCtrl.dataCtrl.superCriticalPowerLv < DataCtrl.dataCtrl.achieveSuperCriticalPowerLv){
-            AchieveSlider[4].value = (float)(DataCtrl.dataCtrl.superCriticalPowerLv % (double)10);
+            AchieveSlider[4].value = (float)(DataCtrl.dataCtrl.superCriticalPowerLv % 10);
         }else{
-            AchieveSlider[4].value = (float)AchieveSlider[4].maxValue;
+            AchieveSlider[4].value = AchieveSlider[4].maxValue;
         }
-        AchieveSlider[5].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperCriticalProbability / (DataCtrl.dataCtrl.achieveSuperCriticalProbability / (double)10));
+        AchieveSlider[5].maxValue = (float)(DataCtrl.dataCtrl.achieveSuperCriticalProbability / (DataCtrl.dataCtrl.achieveSuperCriticalProbability / 10));
         if(DataCtrl.dataCtrl.superCriticalProbability < DataCtrl.dataCtrl.achieveSuperCriticalProbability){
-            AchieveSlider[5].value = (float)(DataCtrl.dataCtrl.superCriticalProbability % (double)10);
+            AchieveSlider[5].value = (float)(DataCtrl.dataCtrl.superCriticalProbability % 10);
         }else{
-            AchieveSlider[5].value = (float)AchieveSlider[5].maxValue;
+            AchieveSlider[5].value = AchieveSlider[5].maxValue;
         }
 	if(DataCtrl.dataCtrl.achieveMonsterKill <= 1000){
-	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / (double)100));
+	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / 100));
 	}else if(DataCtrl.dataCtrl.achieveMonsterKill <= 10000){
-	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / (double)500));
+	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / 500));
 	}else{
-	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / (double)1000));
+	        AchieveSlider[6].maxValue = (float)(DataCtrl.dataCtrl.achieveMonsterKill / (DataCtrl.dataCtrl.achieveMonsterKill / 1000));
 	}
         if(DataCtrl.dataCtrl.monsterKill < DataCtrl.dataCtrl.achieveMonsterKill){
 	    if(DataCtrl.dataCtrl.achieveMonsterKill <= 1000){
-                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % (double)100);
+                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % 100);
 	    }else if(DataCtrl.dataCtrl.achieveMonsterKill <= 10000){
-                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % (double)500);
+                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % 500);
 	    }else{
-                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % (double)1000);
+                AchieveSlider[6].value = (float)(DataCtrl.dataCtrl.monsterKill % 1000);
 	    }
         }else{
-            AchieveSlider[6].value = (float)AchieveSlider[6].maxValue;
+            AchieveSlider[6].value = AchieveSlider[6].maxValue;
         }
-        AchieveSlider[7].maxValue = (float)(DataCtrl.dataCtrl.achieveGachaSum / (DataCtrl.dataCtrl.achieveGachaSum / (double)10));
+        AchieveSlider[7].maxValue = (float)(DataCtrl.dataCtrl.achieveGachaSum / (DataCtrl.dataCtrl.achieveGachaSum / 10));
         if(DataCtrl.dataCtrl.gachaSum < DataCtrl.dataCtrl.achieveGachaSum){
-            AchieveSlider[7].value = (float)(DataCtrl.dataCtrl.gachaSum % (double)10);
+            AchieveSlider[7].value = (float)(DataCtrl.dataCtrl.gachaSum % 10);
         }else{
-            AchieveSlider[7].value = (float)AchieveSlider[7].maxValue;
+            AchieveSlider[7].value = AchieveSlider[7].maxValue;
         }
-        AchieveSlider[8].maxValue = (float)(DataCtrl.dataCtrl.achieveAdsSum / (DataCtrl.dataCtrl.achieveAdsSum / (double)10));
+        AchieveSlider[8].maxValue = (float)(DataCtrl.dataCtrl.achieveAdsSum / (DataCtrl.dataCtrl.achieveAdsSum / 10));
         if(DataCtrl.dataCtrl.adsSum < DataCtrl.dataCtrl.achieveAdsSum){
-            AchieveSlider[8].value = (float)(DataCtrl.dataCtrl.adsSum % (double)10);
+            AchieveSlider[8].value = (float)(DataCtrl.dataCtrl.adsSum % 10);
         }else{
-            AchieveSlider[8].value = (float)AchieveSlider[8].maxValue;
+            AchieveSlider[8].value = AchieveSlider[8].maxValue;
         }
 	if(DataCtrl.dataCtrl.achievePlayTime < 3600){
-        	AchieveSlider[9].maxValue = (float)(DataCtrl.dataCtrl.achievePlayTime / (double)60);
+        	AchieveSlider[9].maxValue = (float)(DataCtrl.dataCtrl.achievePlayTime / 60);
 	}else{
-        	AchieveSlider[9].maxValue = (float)(DataCtrl.dataCtrl.achievePlayTime / (DataCtrl.dataCtrl.achievePlayTime / (double)3600) / (double)60);
+        	AchieveSlider[9].maxValue = (float)(DataCtrl.dataCtrl.achievePlayTime / (DataCtrl.dataCtrl.achievePlayTime / 3600) / 60);
 	}
         if(DataCtrl.dataCtrl.playTime < DataCtrl.dataCtrl.achievePlayTime){
 	    if(DataCtrl.dataCtrl.achievePlayTime < 3600){
-            	AchieveSlider[9].value = (float)(DataCtrl.dataCtrl.playTime / (double)60);
+            	AchieveSlider[9].value = (float)(DataCtrl.dataCtrl.playTime / 60);
 	    }else{
-            	AchieveSlider[9].value = (float)(DataCtrl.dataCtrl.playTime % (double)3600 / (double)60);
+            	AchieveSlider[9].value = (float)(DataCtrl.dataCtrl.playTime % 3600 / 60);
 	    }
         }else{
-            AchieveSlider[9].value = (float)AchieveSlider[9].maxValue;
+            AchieveSlider[9].value = AchieveSlider[9].maxValue;
         }
 
 	SliderText[0].text = "Lv." + string.Format("{0:#,###0}", DataCtrl.dataCtrl.attackLv) + " / Lv." + string.Format("{0:#,###0}", DataCtrl.dataCtrl.achieveAttackLv);
@@ -372,41 +372,41 @@ public class AchieveManager : MonoBehaviour
 	if(DataCtrl.dataCtrl.LanguageSetting == 1){
 		if(DataCtrl.dataCtrl.achievePlayTime == 600){
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "분 / 10분";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "분 / 10분";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "분 / 10분";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "분 / 10분";
 		    }
 	        }else if(DataCtrl.dataCtrl.achievePlayTime == 1800){
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "분 / 30분";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "분 / 30분";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "분 / 30분";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "분 / 30분";
 		    }
 	        }else{
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "분 / 1시간";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "분 / 1시간";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "분 / " + ((int)(DataCtrl.dataCtrl.achievePlayTime / (double)3600)).ToString("0") + "시간";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "시간 " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "분 / " + ((int)(DataCtrl.dataCtrl.achievePlayTime / 3600)).ToString("0") + "시간";
 		    }
 		}
 	}else{ 
 		if(DataCtrl.dataCtrl.achievePlayTime == 600){
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "m / 10m";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "m / 10m";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "m / 10m";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "m / 10m";
 		    }
 	        }else if(DataCtrl.dataCtrl.achievePlayTime == 1800){
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "m / 30m";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "m / 30m";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "m / 30m";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "m / 30m";
 		    }
 	        }else{
 	            if(DataCtrl.dataCtrl.playTime < 3600){
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)60)).ToString("0") + "m / 1h";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 60)).ToString("0") + "m / 1h";
 		    }else{
-			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / (double)3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % (double)3600) / 60).ToString("0") + "m / " + ((int)(DataCtrl.dataCtrl.achievePlayTime / (double)3600)).ToString("0") + "h";
+			SliderText[9].text = ((int)(DataCtrl.dataCtrl.playTime / 3600)).ToString("0") + "h " + ((int)(DataCtrl.dataCtrl.playTime % 3600) / 60).ToString("0") + "m / " + ((int)(DataCtrl.dataCtrl.achievePlayTime / 3600)).ToString("0") + "h";
 		    }
 		}
 	}

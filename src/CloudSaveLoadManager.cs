@@ -77,8 +77,7 @@ public class CloudSaveLoadManager : MonoBehaviour
     public void AutoSave()
     {
         DataToString();
-        String SaveTemp = dataCtrlSave + "/" + itemDataSave;
-        PlayCloudDataManager.Instance.SaveToCloud(SaveTemp);
+        PlayCloudDataManager.Instance.SaveToCloud(dataCtrlSave + "/" + itemDataSave);
     }
 
     public void CloudSaveBtn()
@@ -88,8 +87,7 @@ public class CloudSaveLoadManager : MonoBehaviour
             MessageManager.messageManager.messageKind = 36;
             MessageManager.messageManager.MessageOn();
             DataToString();
-            String SaveTemp = dataCtrlSave + "/" + itemDataSave;
-            PlayCloudDataManager.Instance.SaveToCloud(SaveTemp);
+            PlayCloudDataManager.Instance.SaveToCloud(dataCtrlSave + "/" + itemDataSave);
             Invoke("SaveMessage", 1f);
         }
         else

@@ -10,7 +10,7 @@ public class DataCtrl : MonoBehaviour {
 		dataCtrl = this;
 		Screen.SetResolution(1080, 1920, false);
 		Application.targetFrameRate = 60;
-		Screen.sleepTimeout = (-1); // 화면이 꺼지지 않도록
+		Screen.sleepTimeout = SleepTimeout.NeverSleep; // 화면이 꺼지지 않도록
 	}
 
 	private void Start()

@@ -40,18 +40,18 @@ public class ParticleManager : MonoBehaviour
             // A normal hit picks its prefab by adsAttckBuff: 1 gives the plain hit effect, 5 the
             // buffed one.
             if (DataCtrl.dataCtrl.adsAttckBuff == 1)
-                instance = Instantiate(HitParticle) as GameObject;
+                instance = Instantiate(HitParticle);
             else if (DataCtrl.dataCtrl.adsAttckBuff == 5)
-                instance = Instantiate(AttackBuffHit) as GameObject;
+                instance = Instantiate(AttackBuffHit);
         }
         else if (DataCtrl.dataCtrl.isCritical == 1)
         {
             // Super-critical is checked only inside the critical branch, so it has no effect
             // unless isCritical is also 1.
             if (DataCtrl.dataCtrl.isSuperCritical == 0)
-                instance = Instantiate(CriticalParticle) as GameObject;
+                instance = Instantiate(CriticalParticle);
             else if (DataCtrl.dataCtrl.isSuperCritical == 1)
-                instance = Instantiate(SuperCriticla) as GameObject;
+                instance = Instantiate(SuperCriticla);
         }
 
 
