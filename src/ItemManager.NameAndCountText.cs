@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using static ItemData;
-using static DataCtrl;
 
 public partial class ItemManager : MonoBehaviour
 {

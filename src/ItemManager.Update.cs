@@ -1,12 +1,5 @@
-using System.Numerics;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.Purchasing;
-using UnityEngine.Advertisements;
-using UnityEngine.SocialPlatforms;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 public partial class ItemManager : MonoBehaviour
 {

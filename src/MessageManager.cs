@@ -1,12 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.Advertisements;
-using UnityEngine.Purchasing;
-using UnityEngine.SocialPlatforms;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 public class MessageManager : MonoBehaviour
 {

@@ -1,11 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.Purchasing;
-using UnityEngine.Advertisements;
-using UnityEngine.SocialPlatforms;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 public class MonsterData : MonoBehaviour
 {
