@@ -3,8 +3,7 @@
 /// </summary>
 public static class GPGSIds
 {
-    public const string leaderboard = "LEADERBOARD_ID_PLACEHOLDER"
-            ;
+    public const string leaderboard = "LEADERBOARD_ID_PLACEHOLDER";
     public const string achievement_2 = "ACHIEVEMENT_2_ID_PLACEHOLDER";
     public const string achievement_3 = "ACHIEVEMENT_3_ID_PLACEHOLDER";
     public const string achievement = "ACHIEVEMENT_ID_PLACEHOLDER";
